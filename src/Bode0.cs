@@ -300,7 +300,6 @@ namespace RegCsharp
             // 
             // ok1
             // 
-            this.ok1.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.ok1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.ok1.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ok1.Image = global::RegCsharp.Properties.Resources.OK2;
@@ -316,7 +315,6 @@ namespace RegCsharp
             // 
             // ok2
             // 
-            this.ok2.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.ok2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.ok2.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ok2.Location = new System.Drawing.Point(133, 280);

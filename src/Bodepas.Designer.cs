@@ -258,7 +258,6 @@ namespace RegCsharp
             this.ScrollBarH.Size = new System.Drawing.Size(990, 17);
             this.ScrollBarH.SmallChange = 0;
             this.ScrollBarH.TabIndex = 5;
-            this.ScrollBarH.Visible = false;
             this.ScrollBarH.Scroll += new System.Windows.Forms.ScrollEventHandler(this.ScrollBarH_Scroll);
             // 
             // labelcurve

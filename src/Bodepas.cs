@@ -60,6 +60,7 @@ namespace RegCsharp
             // The layout is set before the scroll bars are centred at 50 and before the plot is
             // drawn, so the first drawing uses the final size.
             Resize_BodePlot();
+            ScrollBarH.BringToFront();
             ScrollBarV.Value = 50;
             ScrollBarH.Value = 50;            
 
@@ -439,11 +440,75 @@ namespace RegCsharp
             }
             BodePlot.Invalidate();            
         }
+        /// <summary>
+        /// Draws the response that bode() has computed: in the Bode view magnitude (dB) and phase
+        /// (degrees, right axis) of Pfrequenzgang[0] over omega, in the polar view the complex
+        /// response Pfrequenzgang[10].
+        /// </summary>
         private void SingleGraph()
         {
+            if (!drawArea.ortswahl)
+            {
+                curve1 = new Curve(Regalt.Pfrequenzgang[0], omega, BodePlot, 0, chart2D1);
+                curve1.BodeInitial();
+                curve1.AmplitudeColor = CurveColor[0, 0];
+                curve1.PhaseColor = CurveColor[0, 1];
+                chart2D1.CurveNames[1] = "Phi In: " + drawArea.bodeeingang + " Block: " + drawArea.bodeausgang;
+            }
+            else PolarGraph(Regalt.Pfrequenzgang[10], 0);
+            chart2D1.CurveNames[0] = "|F| In: " + drawArea.bodeeingang + " Block: " + drawArea.bodeausgang;
+            ShowChart();
         }
+        /// <summary>
+        /// Draws every stored pair of drawArea.cpmarr1 (dB/degrees, complex response), pair k in
+        /// the colours CurveColor[k, 0/1].
+        /// </summary>
         private void MultiGraph()
         {
+            curveList.Clear();
+            for (int k = 0; 2 * k + 1 < drawArea.cpmarr1.Count; k++)
+            {
+                if (!drawArea.ortswahl)
+                {
+                    Curve c = new Curve(drawArea.cpmarr1[2 * k], omega, BodePlot, 2 * k, chart2D1);
+                    c.BodeInitial();
+                    c.AmplitudeColor = CurveColor[k, 0];
+                    c.PhaseColor = CurveColor[k, 1];
+                    curveList.Add(c);
+                }
+                else PolarGraph(drawArea.cpmarr1[2 * k + 1], k);
+                chart2D1.CurveNames[drawArea.ortswahl ? k : 2 * k] = (k + 1).ToString() + ". |F|";
+                if (!drawArea.ortswahl) chart2D1.CurveNames[2 * k + 1] = (k + 1).ToString() + ". Phi";
+            }
+            if (curveList.Count > 0) curve1 = curveList[0];
+            ShowChart();
+        }
+        private void PolarGraph(Frequenzgang points, int cnb)
+        {
+            Curve c = new PolarPlotCurve(points, BodePlot);
+            c.BodeInitial();
+            c.AmplitudeColor = CurveColor[cnb, 0];
+            for (int i = 1; i < points.frequenzgang.Length; i++)
+                chart2D1.setPoint(cnb, points.frequenzgang[i].re, points.frequenzgang[i].im);
+            SetChartColor(chart2D1, cnb, CurveColor[cnb, 0]);
+            if (cnb == 0) curve1 = c;
+        }
+        private void ShowChart()
+        {
+            chart2D1.XLOG = !drawArea.ortswahl;
+            chart2D1.Y2Enabled = drawArea.ortswahl ? AxisEnabled.False : AxisEnabled.True;
+            chart2D1.autoScaling();
+            if (!drawArea.ortswahl)
+            {
+                chart2D1.autoscaleY2();
+                chart2D1.Fix_YwithY2();
+            }
+            chart2D1.updateNames();
+            chart2D1.startDrawing();
+        }
+        private static void SetChartColor(ChartTool.Chart2D chart, int cnb, Color color)
+        {
+            chart.GetType().GetProperty("CurveColor" + cnb).SetValue(chart, color, null);
         }
         private void controller()
         {
@@ -558,6 +623,7 @@ namespace RegCsharp
         {
             while (BodePlot.Series.Count>0)
                 BodePlot.Series.RemoveAt(0);
+            chart2D1.clearAll();
         }
         private void CalculateFrequencyInPolarPlot(DataPoint CurveData, ToolTipEventArgs e)
         {
@@ -638,21 +704,25 @@ namespace RegCsharp
                 }
             }
         }
+        private Frequenzgang[] pfrequenzgang
+        {
+            get { return Regalt != null ? Regalt.Pfrequenzgang : regaus.pfrequenzgang; }
+        }
         private void SaveInSingleFile(string filename)
         {            
             string space = "   ";
             using (StreamWriter file = new StreamWriter(filename))
             {
-                // The export reads pfrequenzgang from regaus, which is set only by controller();
-                // in plain Bode mode regaus stays null.
+                // The export reads the design's pfrequenzgang in design mode and the plain Bode
+                // calculation's otherwise.
                 for (int i = 1; i < omega.Length; i++)
                 {
                     // omega is an angular frequency; dividing by 2π gives Hz, so omega = 6.2832 is
                     // written as 1. Values use ToString with the current culture, so the decimal
                     // separator follows the user's locale.
                     file.Write((omega[i] / Math.PI / 2).ToString() +
-                        space + regaus.pfrequenzgang[0].frequenzgang[i].re.ToString());
-                    file.Write(space + regaus.pfrequenzgang[0].frequenzgang[i].im.ToString());
+                        space + pfrequenzgang[0].frequenzgang[i].re.ToString());
+                    file.Write(space + pfrequenzgang[0].frequenzgang[i].im.ToString());
                     file.Write("\r\n");
                 }                
             }
@@ -666,7 +736,7 @@ namespace RegCsharp
                 for (int i = 1; i < omega.Length; i++)
                 {
                     file.Write((omega[i] / Math.PI/2).ToString() +
-                        space + regaus.pfrequenzgang[0].frequenzgang[i].re.ToString());
+                        space + pfrequenzgang[0].frequenzgang[i].re.ToString());
                     file.Write("\r\n");
                 }
                 
@@ -676,7 +746,7 @@ namespace RegCsharp
                 for (int i = 1; i < omega.Length; i++)
                 {
                     file.Write((omega[i]/Math.PI/2).ToString() +
-                    space + regaus.pfrequenzgang[0].frequenzgang[i].im.ToString());
+                    space + pfrequenzgang[0].frequenzgang[i].im.ToString());
                     file.Write("\r\n");
                 }                
             }
@@ -748,6 +818,7 @@ namespace RegCsharp
                 set
                 {
                     amplitude.Color = value;
+                    if (chart != null) SetChartColor(chart, cnb, value);
                 }
             }
             public Color PhaseColor
@@ -755,6 +826,7 @@ namespace RegCsharp
                 set
                 {
                     phase.Color = value;
+                    SetChartColor(chart, cnb + 1, value);
                 }
             }         
             public Series Amplitude
@@ -795,9 +867,23 @@ namespace RegCsharp
                 // Phase is drawn on the secondary axis so degrees and dB can have separate scales.
                 phase.YAxisType = AxisType.Secondary;                
             }            
+            /// <summary>
+            /// Magnitude into chart curve cnb, phase into cnb + 1 on the right axis, and both as
+            /// series of the chart bode, which saves and prints the image.
+            /// </summary>
             protected virtual void AddValuesToCurve()
             {
-                
+                amplitude = bode.Series.Add("Amplitude" + num.ToString());
+                phase = bode.Series.Add("Phase" + num.ToString());
+                SetCurveProperties();
+                for (int i = 1; i < pointsSource.frequenzgang.Length; i++)
+                {
+                    chart.setPoint(cnb, xValues[i], pointsSource.frequenzgang[i].re);
+                    chart.setPoint(cnb + 1, xValues[i], pointsSource.frequenzgang[i].im);
+                    amplitude.Points.AddXY(xValues[i], pointsSource.frequenzgang[i].re);
+                    phase.Points.AddXY(xValues[i], pointsSource.frequenzgang[i].im);
+                }
+                chart.setY2(cnb + 1, true);
             }            
             /// <summary>
             /// Both searches start from index 1 and skip index 0, the same as the plotting loops;

@@ -11,7 +11,7 @@ namespace RegCsharp
     public class Frequenzgang_Block : Block, ISerializable
     {
         /// <summary>
-        /// This is the creation position, used only to place the label. Move does not update it.
+        /// Position of the label; Move keeps it with the block.
         /// </summary>
         private int x, y;
         private double endw;
@@ -264,14 +264,14 @@ namespace RegCsharp
         public override void Draw(Graphics g)
         {
             base.Draw(g);
-            // Uses the stored x, y rather than the rectangle, so the label stays at the creation
-            // position after the block is moved.
             g.DrawString("Fkl", new Font("Arial", 10.0f), Brushes.Black, x + 1, y + 3);
         }
 
         public override void Move(int deltaX, int deltaY)
         {
             base.Move(deltaX, deltaY);
+            x += deltaX;
+            y += deltaY;
         }
     }
 }

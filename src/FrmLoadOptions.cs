@@ -769,7 +769,8 @@ namespace RegCsharp
 			// 
 			// imgLstToolbar
 			// 
-			this.imgLstToolbar.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgLstToolbar.ImageStream")));
+			// The toolbar images are missing: 16 blank placeholders.
+			for (int i = 0; i < 16; i++) this.imgLstToolbar.Images.Add(new System.Drawing.Bitmap(16, 16));
 			this.imgLstToolbar.TransparentColor = System.Drawing.Color.Fuchsia;
 			this.imgLstToolbar.Images.SetKeyName(0, "imtPrintSetup.bmp");
 			this.imgLstToolbar.Images.SetKeyName(1, "imgAutoScale.bmp");

@@ -8,7 +8,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing;
 using System.IO;
 using ChartTool;   //chart2d.dll
-using CHRest;
 
 namespace RegCsharp
 {

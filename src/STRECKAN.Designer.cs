@@ -323,7 +323,6 @@ namespace RegCsharp
             // 
             // ok1
             // 
-            this.ok1.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.ok1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.ok1.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ok1.Image = global::RegCsharp.Properties.Resources.OK2;

@@ -1,0 +1,135 @@
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RegCsharp.Tests
+{
+    public class EditorTests
+    {
+        /// <summary>
+        /// Open input -> summing point -> PT1 (block 1) -> line out; a P block (block 2) feeds the
+        /// summing point from below through a minus line.
+        /// </summary>
+        internal static MainForm Loop(out Block pt1, out Block p)
+        {
+            MainForm m = Ui.Start();
+            DrawArea d = m.drawArea1;
+            d.ActiveButton = DrawArea.DrawBlockType.Summierstelle;
+            Ui.Click(d, 48, 108);
+            pt1 = Ui.Place(d, DrawArea.DrawBlockType.PT1, 120, 108, "1", "1");
+            p = Ui.Place(d, DrawArea.DrawBlockType.P, 120, 180, "1");
+            d.ActiveButton = DrawArea.DrawBlockType.Verzweigung;
+            Ui.Click(d, 192, 108);
+            Ui.Line(d, 0, 108, 48, 108);
+            Ui.Line(d, 48, 108, 96, 108);
+            Ui.Line(d, 144, 108, 192, 108);
+            Ui.Line(d, 192, 108, 192, 180);
+            Ui.Line(d, 192, 180, 144, 180);
+            Ui.Line(d, 96, 180, 48, 180);
+            Ui.Line(d, 48, 180, 48, 108);
+            d.ActiveButton = DrawArea.DrawBlockType.Minus;
+            Ui.Click(d, 48, 144);
+            return m;
+        }
+
+        [Fact]
+        public void ToolsPlaceBlocksPointsAndLines()
+        {
+            Block pt1, p;
+            MainForm m = Loop(out pt1, out p);
+            DrawArea d = m.drawArea1;
+            Assert.Equal(new[] { 1, 2 }, new[] { pt1.Number, p.Number });
+            Assert.Equal(new[] { 4, 1 }, new[] { pt1.art, p.art });
+            Assert.Equal(1.0, pt1.t);
+            Assert.Equal(1, d.SumList.Count);
+            Assert.Equal(1, d.VerzwList.Count);
+            Assert.Equal(7, d.WirkungsList.Count);
+            Assert.Equal(11, d.ShapesList.Count);
+            Assert.True(d.WirkungsList[6].minus);
+            Assert.Equal(new[] { 1, 2, 3, 3, 4 }, new[] { d.WirkungsList[0].ri, d.WirkungsList[3].ri, d.WirkungsList[4].ri, d.WirkungsList[5].ri, d.WirkungsList[6].ri });
+            Assert.Equal(DrawArea.DrawBlockType.Pointer, d.ActiveButton);
+            m.Dispose();
+        }
+
+        [Fact]
+        public void SavedDiagramOpensWithTheSameBlocksParametersAndLines()
+        {
+            Block pt1, p;
+            MainForm m = Loop(out pt1, out p);
+            string file = Path.GetTempFileName();
+            m.drawArea1.Save(file);
+            MainForm n = Ui.Start();
+            DrawArea d = n.drawArea1;
+            d.Open(file);
+            File.Delete(file);
+            Assert.Equal(2, d.BlocksList.Count);
+            Assert.IsType<PT1>(d.BlocksList[0]);
+            Assert.IsType<P>(d.BlocksList[1]);
+            Assert.Equal(new[] { 1.0, 1.0 }, new[] { d.BlocksList[0].t, d.BlocksList[0].k });
+            Assert.Equal(7, d.WirkungsList.Count);
+            Assert.Equal(11, d.ShapesList.Count);
+            Assert.True(d.WirkungsList[6].minus);
+            Assert.Equal(m.drawArea1.WirkungsList[3].EndPoint, d.WirkungsList[3].EndPoint);
+            d.EingaengeBelegen();
+            Assert.Equal(new[] { 71, -2 }, d.BlocksList[0].e.ToArray());
+            m.Dispose();
+            n.Dispose();
+        }
+
+        [Fact]
+        public void DeleteRemovesTheSelectionFromEveryListAndRenumbers()
+        {
+            Block pt1, p;
+            MainForm m = Loop(out pt1, out p);
+            DrawArea d = m.drawArea1;
+            d.ActiveButton = DrawArea.DrawBlockType.Pointer;
+            Ui.Click(d, 110, 100);
+            Assert.True(pt1.Selected);
+            Ui.Key(d, Keys.Delete);
+            Assert.Equal(1, d.BlocksList.Count);
+            Assert.Same(p, d.BlocksList[0]);
+            Assert.Equal(1, p.Number);
+            Assert.DoesNotContain(pt1, d.ShapesList);
+            Assert.Equal(10, d.ShapesList.Count);
+            m.Dispose();
+        }
+
+        [Fact]
+        public void PointerMovesAndSelectsOnTheGrid()
+        {
+            Block pt1, p;
+            MainForm m = Loop(out pt1, out p);
+            DrawArea d = m.drawArea1;
+            d.ActiveButton = DrawArea.DrawBlockType.Pointer;
+            Ui.Mouse(d, "OnMouseDown", 110, 186);
+            Ui.Mouse(d, "OnMouseMove", 160, 210);
+            Ui.Mouse(d, "OnMouseUp", 160, 210);
+            Assert.Equal(new System.Drawing.Point(144, 192), p.StartPoint);
+            Assert.False(pt1.Selected);
+            // a rubber band over the upper row selects the summing point, PT1 and their lines
+            Ui.Mouse(d, "OnMouseDown", 30, 90);
+            Ui.Mouse(d, "OnMouseMove", 150, 125);
+            Ui.Mouse(d, "OnMouseUp", 150, 125);
+            Assert.True(pt1.Selected && d.SumList[0].Selected && d.WirkungsList[1].Selected);
+            Assert.False(p.Selected);
+            m.Dispose();
+        }
+
+        [Fact]
+        public void LineOnAnotherLineOrWithoutLengthIsRejected()
+        {
+            MainForm m = Ui.Start();
+            DrawArea d = m.drawArea1;
+            Ui.Line(d, 0, 108, 96, 108);
+            var seen = Ui.Dialogs(() => Ui.Line(d, 48, 108, 48, 180), f => { });
+            Assert.Single(seen);
+            Ui.Line(d, 144, 108, 144, 108);
+            Assert.Equal(1, d.WirkungsList.Count);
+            Assert.Equal(1, d.ShapesList.Count);
+            // starting at the end of a line makes a bend and is kept
+            Ui.Line(d, 96, 108, 96, 180);
+            Assert.Equal(2, d.WirkungsList.Count);
+            m.Dispose();
+        }
+    }
+}

@@ -1,0 +1,141 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using RegCsharp;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace RegCsharp.Tests
+{
+    /// <summary>
+    /// Drives the program as a user would: mouse events through DrawArea's own handlers, menu
+    /// items by their click, and modal dialogs answered from a timer while they are open.
+    /// </summary>
+    static class Ui
+    {
+        public static MainForm Start()
+        {
+            MainForm.spr = 0;
+            DrawArea.bodezahl = 0;
+            DrawArea.multigraph = 0;
+            MainForm m = new MainForm();
+            m.Show();
+            Application.DoEvents();
+            return m;
+        }
+
+        public static T Get<T>(object o, string name)
+        {
+            for (System.Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        public static object Call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(o, args);
+        }
+
+        public static void Menu(MainForm m, string item)
+        {
+            Get<ToolStripMenuItem>(m, item).PerformClick();
+            Application.DoEvents();
+        }
+
+        public static void Mouse(Control c, string handler, int x, int y, int clicks = 1)
+        {
+            typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, clicks, x, y, 0) });
+        }
+
+        /// <summary>
+        /// A click of the active tool: the mouse moves to the point, presses and releases.
+        /// </summary>
+        public static void Click(DrawArea d, int x, int y)
+        {
+            Mouse(d, "OnMouseMove", x, y);
+            Mouse(d, "OnMouseDown", x, y);
+            Mouse(d, "OnMouseUp", x, y);
+        }
+
+        /// <summary>
+        /// Places a block with its tool; its PropertiesDialog gets K and T.
+        /// </summary>
+        public static Block Place(DrawArea d, DrawArea.DrawBlockType tool, int x, int y, string k = null, string t = null)
+        {
+            d.ActiveButton = tool;
+            Dialogs(() => Click(d, x, y), f =>
+            {
+                if (k != null) Text(f, "Edit1", k);
+                if (t != null) Text(f, "Edit2", t);
+                Press(f, "buttonOK");
+            });
+            return d.BlocksList[d.BlocksList.Count - 1];
+        }
+
+        /// <summary>
+        /// Draws a signal line with the line tool in two clicks and ends the tool with Esc.
+        /// </summary>
+        public static void Line(DrawArea d, int x1, int y1, int x2, int y2)
+        {
+            d.ActiveButton = DrawArea.DrawBlockType.Wirkungslinie;
+            Click(d, x1, y1);
+            Click(d, x2, y2);
+            Key(d, Keys.Escape);
+        }
+
+        public static void Key(Control c, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(c, new object[] { new KeyEventArgs(key) });
+        }
+
+        public static void Tool(DrawArea d, DrawArea.DrawBlockType tool)
+        {
+            d.ActiveButton = tool;
+        }
+
+        /// <summary>
+        /// Runs action; every modal window that opens meanwhile is handed to answer, which closes
+        /// it (a window it leaves open is closed with Cancel). Returns the types of the windows.
+        /// </summary>
+        public static List<string> Dialogs(Action action, Action<Form> answer)
+        {
+            List<string> seen = new List<string>();
+            HashSet<Form> done = new HashSet<Form>();
+            Timer timer = new Timer { Interval = 30 };
+            timer.Tick += delegate
+            {
+                List<Form> open = new List<Form>();
+                foreach (Form f in Application.OpenForms) open.Add(f);
+                foreach (Form f in open)
+                {
+                    if (!f.Modal || !f.Visible || done.Contains(f)) continue;
+                    done.Add(f);
+                    seen.Add(f.GetType().Name);
+                    answer(f);
+                    if (f.Visible) f.DialogResult = DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return seen;
+        }
+
+        public static void Text(Form f, string box, string text)
+        {
+            Get<TextBox>(f, box).Text = text;
+        }
+
+        public static void Press(Form f, string button)
+        {
+            Get<Button>(f, button).PerformClick();
+        }
+    }
+}
