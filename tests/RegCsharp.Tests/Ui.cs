@@ -66,13 +66,14 @@ namespace RegCsharp.Tests
         /// <summary>
         /// Places a block with its tool; its PropertiesDialog gets K and T.
         /// </summary>
-        public static Block Place(DrawArea d, DrawArea.DrawBlockType tool, int x, int y, string k = null, string t = null)
+        public static Block Place(DrawArea d, DrawArea.DrawBlockType tool, int x, int y, string k = null, string t = null, string damping = null)
         {
             d.ActiveButton = tool;
             Dialogs(() => Click(d, x, y), f =>
             {
                 if (k != null) Text(f, "Edit1", k);
                 if (t != null) Text(f, "Edit2", t);
+                if (damping != null) Text(f, "Edit3", damping);
                 Press(f, "buttonOK");
             });
             return d.BlocksList[d.BlocksList.Count - 1];
