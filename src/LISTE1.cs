@@ -329,7 +329,8 @@ public class LISTE1:System.Windows.Forms.Form
 
 				Column2.Width = 150;
 				Column3.Width = 150;
-				Column4.Width = 0;
+				// a column cannot be narrower than its MinimumWidth
+				Column4.Width = Column4.MinimumWidth;
 			}
 
 			dataGridView1.Width = (Column1.Width + Column2.Width + Column3.Width + Column4.Width);
@@ -340,6 +341,15 @@ public class LISTE1:System.Windows.Forms.Form
 					break;
 				
 				case 13:
+					// Row 0 holds the level at the smallest x, rows 1..nmax the switching points.
+					MehrPunkt_Block mp = bloc as MehrPunkt_Block;
+					dataGridView1.Rows[0].Cells[3].Value = mp.y_lev[0].ToString();
+					for (int r = 1; r < dataGridView1.RowCount; r++)
+					{
+						dataGridView1.Rows[r].Cells[1].Value = r <= mp.nmax ? mp.x_ab[r].ToString() : "xx";
+						dataGridView1.Rows[r].Cells[2].Value = r <= mp.nmax ? mp.x_au[r].ToString() : "xx";
+						dataGridView1.Rows[r].Cells[3].Value = r <= mp.nmax ? mp.y_lev[r].ToString() : "xx";
+					}
 					break;
 				
 				case 17:
@@ -388,6 +398,23 @@ public class LISTE1:System.Windows.Forms.Form
 						break;
 					
 					case 13:
+						// Reads the switching points down to the first row that is not complete,
+						// at most as many as the block holds.
+						MehrPunkt_Block mp = bloc as MehrPunkt_Block;
+						double xab = 0, xau = 0, lev = 0;
+						dt.ConvertToDouble(Convert.ToString(dataGridView1.Rows[0].Cells[3].Value), ref mp.y_lev[0]);
+						int n = 1;
+						for (; n < MehrPunkt_Block.polymaxgrad && n < dataGridView1.RowCount; n++)
+						{
+							if (!dt.ConvertToDouble(Convert.ToString(dataGridView1.Rows[n].Cells[1].Value), ref xab) ||
+								!dt.ConvertToDouble(Convert.ToString(dataGridView1.Rows[n].Cells[2].Value), ref xau) ||
+								!dt.ConvertToDouble(Convert.ToString(dataGridView1.Rows[n].Cells[3].Value), ref lev))
+								break;
+							mp.x_ab[n] = xab;
+							mp.x_au[n] = xau;
+							mp.y_lev[n] = lev;
+						}
+						mp.nmax = n - 1;
 						break;
 					
 					case 17:

@@ -15,6 +15,24 @@ namespace RegCsharp.Tests
     /// </summary>
     static class Ui
     {
+        private static readonly List<Exception> errors = new List<Exception>();
+
+        static Ui()
+        {
+            Application.ThreadException += (s, e) => errors.Add(e.Exception);
+        }
+
+        /// <summary>
+        /// Fails on an exception that an event handler raised inside the message loop.
+        /// </summary>
+        public static void Check()
+        {
+            if (errors.Count == 0) return;
+            Exception e = errors[0];
+            errors.Clear();
+            throw new Exception("exception in an event handler", e);
+        }
+
         public static MainForm Start()
         {
             MainForm.spr = 0;
@@ -23,6 +41,7 @@ namespace RegCsharp.Tests
             MainForm m = new MainForm();
             m.Show();
             Application.DoEvents();
+            Check();
             return m;
         }
 
@@ -45,6 +64,7 @@ namespace RegCsharp.Tests
         {
             Get<ToolStripMenuItem>(m, item).PerformClick();
             Application.DoEvents();
+            Check();
         }
 
         public static void Mouse(Control c, string handler, int x, int y, int clicks = 1)
@@ -120,14 +140,32 @@ namespace RegCsharp.Tests
                     done.Add(f);
                     seen.Add(f.GetType().Name);
                     answer(f);
-                    if (f.Visible) f.DialogResult = DialogResult.Cancel;
+                    if (f.Visible && f.DialogResult == DialogResult.None && !deferred.Contains(f)) f.DialogResult = DialogResult.Cancel;
                 }
             };
             timer.Start();
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
+            Check();
             return seen;
         }
+
+        /// <summary>
+        /// Runs a step of a dialog after the current timer tick, from the dialog's own message
+        /// loop, so that a dialog it opens is answered as well.
+        /// </summary>
+        public static void Later(Form f, Action step)
+        {
+            deferred.Add(f);
+            f.BeginInvoke(new Action(() =>
+            {
+                // waits while a window that f opened itself is still open
+                if (Application.OpenForms[Application.OpenForms.Count - 1] != f) Later(f, step);
+                else step();
+            }));
+        }
+
+        private static readonly HashSet<Form> deferred = new HashSet<Form>();
 
         public static void Text(Form f, string box, string text)
         {

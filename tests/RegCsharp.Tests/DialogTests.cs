@@ -1,0 +1,203 @@
+using System;
+using System.Globalization;
+using System.Text;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+namespace RegCsharp.Tests
+{
+    public class DialogTests
+    {
+        /// <summary>
+        /// Places a block whose dialog opens frmLoadOptions from a tool button; the loader gets
+        /// the text of a file as if read through its file dialog.
+        /// </summary>
+        private static Block Load(DrawArea d, DrawArea.DrawBlockType tool, string data, bool hertz)
+        {
+            Ui.Line(d, 0, 108, 96, 108);
+            d.ActiveButton = tool;
+            Ui.Dialogs(() => Ui.Click(d, 120, 108), f =>
+            {
+                if (f is LISTFkl || f is LISTESpAblock)
+                    Ui.Later(f, () => { Ui.Get<ToolStripButton>(f, "toolStripButton1").PerformClick(); f.Close(); });
+                if (f is frmLoadOptions)
+                    Ui.Later(f, () =>
+                    {
+                        frmLoadOptions lo = (frmLoadOptions)f;
+                        lo.textBox1.Text = data;
+                        lo.ChkOptLog.Checked = hertz;
+                        Ui.Get<ToolStripButton>(f, "toolStripButtonOK").PerformClick();
+                    });
+            });
+            return d.BlocksList[0];
+        }
+
+        [Fact]
+        public void MeasuredFrequencyResponseGivesItsStepResponseAndBodePlot()
+        {
+            MainForm m = Ui.Start();
+            StringBuilder data = new StringBuilder();
+            for (int i = 0; i < 256; i++)
+            {
+                double f = 0.01 * Math.Pow(10, 4.0 * i / 255), w = 2 * Math.PI * f * 0.1;
+                data.AppendLine(string.Format(CultureInfo.InvariantCulture, "{0} {1} {2}", f, -10 * Math.Log10(1 + w * w), -Math.Atan(w) * 180 / Math.PI));
+            }
+            Frequenzgang_Block b = (Frequenzgang_Block)Load(m.drawArea1, DrawArea.DrawBlockType.Fkl, data.ToString(), true);
+            // step response of the PT1 with T = 0.1 s over 512 points of b.t / 512
+            for (int i = 16; i < 512; i += 16)
+                Assert.InRange(b.Zeitfu[i] - (1 - Math.Exp(-b.t / 512 * i / 0.1)), -0.03, 0.03);
+            Bodepas bp = BodeTests.Plot(m, "bodeToolStripMenuItem", "10", "71", "1");
+            Assert.Equal(-3.01, bp.chart2D1.getPoint(0, 0)[1], 1);
+            Assert.Equal(-45, bp.chart2D1.getPoint(1, 0)[1], 0);
+            bp.Close();
+            m.Dispose();
+        }
+
+        [Fact]
+        public void MeasuredStepResponseGivesItsFrequencyResponse()
+        {
+            MainForm m = Ui.Start();
+            StringBuilder data = new StringBuilder();
+            for (int i = 0; i < 512; i++)
+                data.AppendLine(string.Format(CultureInfo.InvariantCulture, "{0} {1}", 0.002 * i, 1 - Math.Exp(-0.02 * i)));
+            Block b = Load(m.drawArea1, DrawArea.DrawBlockType.Sprungantwort, data.ToString(), false);
+            Assert.Equal(1.022, b.t, 9);
+            Assert.Equal(1.0, b.k, 3);
+            Bodepas bp = BodeTests.Plot(m, "bodeToolStripMenuItem", "1", "71", "1");
+            // omega starts at pi / (10 t); the 97th point lies at 12.24 rad/s
+            double w = bp.chart2D1.getPoint(0, 96)[0];
+            Assert.Equal(12.24, w, 1);
+            Assert.Equal(-10 * Math.Log10(1 + w * w / 100), bp.chart2D1.getPoint(0, 96)[1], 0);
+            Assert.InRange(bp.chart2D1.getPoint(1, 96)[1] + Math.Atan(w / 10) * 180 / Math.PI, -2, 2);
+            bp.Close();
+            m.Dispose();
+        }
+
+        private static void Grid(Form f, params object[] cells)
+        {
+            DataGridView g = Ui.Get<DataGridView>(f, "dataGridView1");
+            for (int i = 0; i < cells.Length; i += 3) g.Rows[(int)cells[i]].Cells[(int)cells[i + 1]].Value = cells[i + 2];
+        }
+
+        [Fact]
+        public void PolynomialTableSetsTheCoefficientsThatTheBodePlotUses()
+        {
+            MainForm m = Ui.Start();
+            DrawArea d = m.drawArea1;
+            Ui.Line(d, 0, 108, 96, 108);
+            d.ActiveButton = DrawArea.DrawBlockType.Polynom;
+            // F = 3 / (1 + 2p)
+            Ui.Dialogs(() => Ui.Click(d, 120, 108), f =>
+            {
+                Grid(f, 1, 1, "2", 0, 2, "3");
+                Ui.Press(f, "buttonOK");
+            });
+            Polynom_Block p = (Polynom_Block)d.BlocksList[0];
+            Assert.Equal(new[] { 1, 0 }, new[] { p.nn, p.nz });
+            Assert.Equal(new[] { 1.0, 2, 3 }, new[] { p.b[0], p.b[1], p.a[0] });
+            Bodepas bp = BodeTests.Plot(m, "bodeToolStripMenuItem", "0.5", "71", "1");
+            Assert.Equal(20 * Math.Log10(3 / Math.Sqrt(2)), bp.chart2D1.getPoint(0, 0)[1], 3);
+            Assert.Equal(-45, bp.chart2D1.getPoint(1, 0)[1], 3);
+            bp.Close();
+            m.Dispose();
+        }
+
+        [Fact]
+        public void MultiLevelTableIsKeptByTheBlock()
+        {
+            MainForm m = Ui.Start();
+            DrawArea d = m.drawArea1;
+            d.ActiveButton = DrawArea.DrawBlockType.Mehrpunkt;
+            Ui.Dialogs(() => Ui.Click(d, 120, 108), f =>
+            {
+                Assert.Equal("10", Ui.Get<DataGridView>(f, "dataGridView1").Rows[1].Cells[3].Value);
+                Grid(f, 0, 3, "-5", 2, 1, "0.2", 2, 2, "0.3", 2, 3, "20");
+                Ui.Press(f, "buttonOK");
+            });
+            MehrPunkt_Block b = (MehrPunkt_Block)d.BlocksList[0];
+            Assert.Equal(2, b.nmax);
+            Assert.Equal(new[] { -5, 10, 20, 0.1, 0.3, -0.1, 0.2 }, new[] { b.y_lev[0], b.y_lev[1], b.y_lev[2], b.x_au[1], b.x_au[2], b.x_ab[1], b.x_ab[2] });
+            m.Dispose();
+        }
+
+        [Fact]
+        public void ZPolynomialRecallsTheValuesStoredInTheRegistry()
+        {
+            const string key = "Software\\MELVIFEN\\Windf";
+            using (RegistryKey k = Registry.CurrentUser.CreateSubKey(key))
+            {
+                k.SetValue("Num FZ", "1 0.5 0.5");
+                k.SetValue("Denom Fz", "1 -0.2 2");
+                k.SetValue("PIDT1 T0", "0.01");
+            }
+            MainForm m = Ui.Start();
+            DrawArea d = m.drawArea1;
+            d.ActiveButton = DrawArea.DrawBlockType.APolynom;
+            Ui.Dialogs(() => Ui.Click(d, 120, 108), f =>
+            {
+                Ui.Press(f, "butRCLpq");
+                Ui.Press(f, "buttonOK");
+            });
+            Registry.CurrentUser.DeleteSubKeyTree("Software\\MELVIFEN");
+            Polynom_Block p = (Polynom_Block)d.BlocksList[0];
+            Assert.Equal(18, p.art);
+            Assert.Equal(new[] { 0.5, 0.5, 1, -0.2, 0.01 }, new[] { p.a[0], p.a[1], p.b[0], p.b[1], p.t });
+            Assert.Equal(2, p.delay);
+            m.Dispose();
+        }
+
+        [Fact]
+        public void GeneratorKeepsItsSettingsAndPassesTheSignal()
+        {
+            MainForm m = Ui.Start();
+            DrawArea d = m.drawArea1;
+            Ui.Line(d, 0, 108, 96, 108);
+            d.ActiveButton = DrawArea.DrawBlockType.Gen;
+            Ui.Dialogs(() => Ui.Click(d, 120, 108), f =>
+            {
+                Ui.Get<ComboBox>(f, "comboBox1").SelectedIndex = 2;
+                Ui.Text(f, "Edit1", "5");
+                Ui.Text(f, "Edit2", "3");
+                Ui.Text(f, "Edit4", "n");
+                Ui.Press(f, "BBPoly");
+            });
+            Block g = d.BlocksList[0];
+            Assert.Equal(new[] { 3.0, 5, 3, 1e11 }, new[] { g.fu, g.t, g.k, g.t2 });
+            Bodepas bp = BodeTests.Plot(m, "bodeToolStripMenuItem", "1", "71", "1");
+            Assert.Equal(0, bp.chart2D1.getPoint(0, 0)[1], 9);
+            bp.Close();
+            m.Dispose();
+        }
+
+        [Fact]
+        public void MathBlockIsLinearisedAtItsOperatingPoint()
+        {
+            MainForm m = Ui.Start();
+            DrawArea d = m.drawArea1;
+            Ui.Line(d, 0, 108, 96, 108);
+            d.ActiveButton = DrawArea.DrawBlockType.Math;
+            Ui.Dialogs(() => Ui.Click(d, 120, 108), f =>
+            {
+                if (f is PropertiesDialog) { Ui.Text(f, "Edit1", "2"); Ui.Press(f, "buttonOK"); }
+                else
+                {
+                    foreach (Control c in f.Controls) if (c is ComboBox) ((ComboBox)c).SelectedIndex = 3;
+                    f.DialogResult = DialogResult.OK;
+                }
+            });
+            Block b = d.BlocksList[0];
+            Assert.Equal(4, b.fu);
+            // sin(2x) at x = 0.5: slope 2 cos(1)
+            Ui.Dialogs(() => Ui.Menu(m, "bodeToolStripMenuItem"), f =>
+            {
+                if (f is Bode0) { Ui.Text(f, "Edit1", "1"); Ui.Text(f, "Edit2", "71"); Ui.Text(f, "Edit3", "1"); Ui.Press(f, "ok1"); }
+                if (f is MathCustomBox) { Ui.Text(f, "textBoxValue", "0.5"); Ui.Press(f, "buttonOK"); }
+            });
+            Assert.Equal(2 * Math.Cos(1), b.d, 9);
+            Assert.Equal(20 * Math.Log10(2 * Math.Cos(1)), d.Tbodedg[0].chart2D1.getPoint(0, 0)[1], 6);
+            d.Tbodedg[0].Close();
+            m.Dispose();
+        }
+    }
+}
