@@ -92,33 +92,47 @@ namespace RegCsharp
 
         /// <summary>
         /// Moves the value of nud to the next value of the series 1, 2, 5, 10, ... in the direction
-        /// in which it was changed, within min..max. A value of the series is left as it is, so the
-        /// ValueChanged that setting it raises ends there.
+        /// in which it was changed (from the last value of the series, else by one Increment),
+        /// within min..max. A value of the series is left as it is, so the ValueChanged that
+        /// setting it raises ends there.
         /// </summary>
         public void nUD1_2_5(NumericUpDown nud, double min, double max)
         {
             double value = (double)nud.Value;
-            double e = Math.Floor(Math.Log10(value) + 1e-9);
-            double m = value / Math.Pow(10, e);
-            if (Math.Abs(m - 1) < 1e-6 || Math.Abs(m - 2) < 1e-6 || Math.Abs(m - 5) < 1e-6)
+            if (InSeries125(value))
             {
                 nud.Tag = value;
                 return;
             }
-            double old = nud.Tag is double ? (double)nud.Tag : value;
-            double next = double.NaN;
-            double p0 = Math.Pow(10, Math.Floor(Math.Log10(old)) - 1);
-            foreach (double p in new[] { p0, 10 * p0, 100 * p0 })
-                foreach (double f in new[] { 1.0, 2.0, 5.0 })
-                {
-                    double s = f * p;
-                    if (value > old ? s > old * (1 + 1e-9) && !(next <= s) : s < old * (1 - 1e-9) && !(next >= s))
-                        next = s;
-                }
+            double increment = (double)nud.Increment;
+            double old = nud.Tag is double ? (double)nud.Tag : InSeries125(value - increment) ? value - increment : value + increment;
+            double next = Next125(old, value > old);
             next = Math.Max(Math.Max(min, (double)nud.Minimum), Math.Min(Math.Min(max, (double)nud.Maximum), next));
             nud.DecimalPlaces = Math.Max(0, -(int)Math.Floor(Math.Log10(next) + 1e-9));
             nud.Tag = next;
             nud.Value = (decimal)next;
+        }
+
+        private static bool InSeries125(double x)
+        {
+            if (!(x > 0)) return false;
+            double m = x / Math.Pow(10, Math.Floor(Math.Log10(x) + 1e-9));
+            return Math.Abs(m - 1) < 1e-6 || Math.Abs(m - 2) < 1e-6 || Math.Abs(m - 5) < 1e-6;
+        }
+
+        /// <summary>
+        /// The value of the series 1, 2, 5, 10, ... next above (up) or below x.
+        /// </summary>
+        private static double Next125(double x, bool up)
+        {
+            double p = Math.Pow(10, Math.Floor(Math.Log10(x)) - 1);
+            double next = double.NaN;
+            for (int i = 0; i < 9; i++)
+            {
+                double s = new[] { 1.0, 2.0, 5.0 }[i % 3] * p * Math.Pow(10, i / 3);
+                if (up ? s > x * (1 + 1e-9) && !(next <= s) : s < x * (1 - 1e-9) && !(next >= s)) next = s;
+            }
+            return next;
         }
 
         #region menu

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 using ChartTool;
 using Xunit;
@@ -65,7 +66,7 @@ namespace RegCsharp.Tests
             Block pt1, p;
             MainForm m = EditorTests.Loop(out pt1, out p);
             Ui.Menu(m, "bodeRechnerToolStripMenuItem");
-            FormBodeBay f = Application.OpenForms["FormBodeBay"] as FormBodeBay;
+            FormBodeBay f = Ui.Get<FormBodeBay>(m, "formBodeBay");
             Ui.Call(f, "FormBodeBay_Activated", f, EventArgs.Empty);
             Ui.Get<NumericUpDown>(f, "nuDOmega").Value = 1;
             Ui.Get<Button>(f, "butNewCalc").PerformClick();
@@ -154,5 +155,83 @@ namespace RegCsharp.Tests
             b.Close();
             m.Dispose();
         }
-    }
+    
+        private static FormBodeBay Calculator(MainForm m)
+        {
+            Ui.Menu(m, "bodeRechnerToolStripMenuItem");
+            FormBodeBay f = Ui.Get<FormBodeBay>(m, "formBodeBay");
+            Ui.Call(f, "FormBodeBay_Activated", f, EventArgs.Empty);
+            Ui.Get<NumericUpDown>(f, "nuDOmega").Value = 1;
+            Ui.Get<Button>(f, "butNewCalc").PerformClick();
+            return f;
+        }
+
+        [Fact]
+        public void BodeCalculatorSavesTheComputedCurveAsBdf()
+        {
+            MainForm m = Chain();
+            FormBodeBay f = Calculator(m);
+            string file = Path.Combine(Path.GetTempPath(), "calc-test.bdf");
+            Ui.Dialogs(() => Ui.Get<Button>(f, "butSaveCurve").PerformClick(), d => Ui.File(d, file));
+            string[] first = File.ReadAllLines(file)[0].Split(' ');
+            File.Delete(file);
+            Assert.Equal(1 / (2 * Math.PI), double.Parse(first[0]), 9);
+            Assert.Equal(-3.0103, double.Parse(first[1]), 3);
+            Assert.Equal(-45, double.Parse(first[2]), 3);
+            f.Close();
+            m.Dispose();
+        }
+
+        [Fact]
+        public void BodeCalculatorRecallsStoredCurvesAndDrawsLoadedOnes()
+        {
+            MainForm m = Chain();
+            FormBodeBay f = Calculator(m);
+            Ui.Get<Button>(f, "butStoCurve").PerformClick();
+            Ui.Get<Button>(f, "butStoreFix").PerformClick();
+            DataGridView ram = Ui.Get<DataGridView>(f, "dataGridViewRAM");
+            Assert.Equal(1, ram.RowCount);
+            Ui.Call(f, "dataGridViewRAM_CellClick", ram, new DataGridViewCellEventArgs(1, 0));
+            Assert.Equal(2, f.chart2D1.Counter);
+            Assert.Equal(f.chart2D1.getPoint(0, 10)[1], f.chart2D1.getPoint(1, 10)[1]);
+            Ui.Get<Button>(f, "butStoreFix").PerformClick();
+            Ui.Dialogs(() => Ui.Get<Button>(f, "butLoadCurve").PerformClick(), d =>
+            {
+                if (d is frmLoadOptions)
+                    Ui.Later(d, () =>
+                    {
+                        ((frmLoadOptions)d).textBox1.Text = "1 -3 -45\r\n10 -20 -84\r\n";
+                        Ui.Get<ToolStripButton>(d, "toolStripButtonOK").PerformClick();
+                    });
+            });
+            Assert.Equal(3, f.chart2D1.Counter);
+            Assert.Equal(new[] { 2 * Math.PI, -3 }, f.chart2D1.getPoint(2, 0));
+            f.Close();
+            m.Dispose();
+        }
+
+        [Fact]
+        public void BodeWindowSavesItsCurvesAsAsciiAndItsImage()
+        {
+            MainForm m = Chain();
+            Bodepas b = Plot(m, "bodeToolStripMenuItem", "1", "71", "1");
+            string file = Path.Combine(Path.GetTempPath(), "ascii-test.bdf");
+            Ui.Dialogs(() => Ui.Call(b, "speichernAlsASCIIDateiToolStripMenuItem_Click", b, EventArgs.Empty), d =>
+            {
+                if (Ui.IsFileDialog(d)) Ui.File(d, file);
+                else Ui.Press(d, "ok1");
+            });
+            string[] first = File.ReadAllLines(file)[0].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            File.Delete(file);
+            Assert.Equal(-3.0103, double.Parse(first[1]), 3);
+            Assert.Equal(-45, double.Parse(first[2]), 3);
+            string image = Path.Combine(Path.GetTempPath(), "bode-test.png");
+            Ui.Dialogs(() => Ui.Call(b, "saveImageAs_Click", b, EventArgs.Empty), d => Ui.File(d, image));
+            using (System.Drawing.Image i = System.Drawing.Image.FromFile(image))
+                Assert.True(i.Width > 0);
+            File.Delete(image);
+            b.Close();
+            m.Dispose();
+        }
+}
 }

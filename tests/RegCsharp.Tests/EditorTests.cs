@@ -48,6 +48,9 @@ namespace RegCsharp.Tests
             Assert.True(d.WirkungsList[6].minus);
             Assert.Equal(new[] { 1, 2, 3, 3, 4 }, new[] { d.WirkungsList[0].ri, d.WirkungsList[3].ri, d.WirkungsList[4].ri, d.WirkungsList[5].ri, d.WirkungsList[6].ri });
             Assert.Equal(DrawArea.DrawBlockType.Pointer, d.ActiveButton);
+            // a double click with the pointer opens the block's dialog again
+            Ui.Dialogs(() => Ui.Mouse(d, "OnMouseDoubleClick", 110, 100, 2), f => { Ui.Text(f, "Edit1", "3"); Ui.Press(f, "buttonOK"); });
+            Assert.Equal(3.0, pt1.k);
             m.Dispose();
         }
 
@@ -56,11 +59,11 @@ namespace RegCsharp.Tests
         {
             Block pt1, p;
             MainForm m = Loop(out pt1, out p);
-            string file = Path.GetTempFileName();
-            m.drawArea1.Save(file);
+            string file = Path.Combine(Path.GetTempPath(), "diagram-test.sfp");
+            Ui.Dialogs(() => Ui.Menu(m, "speichernToolStripMenuItem"), f => Ui.File(f, file));
             MainForm n = Ui.Start();
             DrawArea d = n.drawArea1;
-            d.Open(file);
+            Ui.Dialogs(() => Ui.Menu(n, "oeffnenToolStripMenuItem"), f => Ui.File(f, file));
             File.Delete(file);
             Assert.Equal(2, d.BlocksList.Count);
             Assert.IsType<PT1>(d.BlocksList[0]);
@@ -72,6 +75,10 @@ namespace RegCsharp.Tests
             Assert.Equal(m.drawArea1.WirkungsList[3].EndPoint, d.WirkungsList[3].EndPoint);
             d.EingaengeBelegen();
             Assert.Equal(new[] { 71, -2 }, d.BlocksList[0].e.ToArray());
+            d.omega = 1;
+            regalt r = new regalt { drawArea = d };
+            r.loesung();
+            Assert.Equal(-6.9897, r.Pfrequenzgang[0].frequenzgang[1].re, 3);
             m.Dispose();
             n.Dispose();
         }

@@ -167,6 +167,21 @@ namespace RegCsharp.Tests
 
         private static readonly HashSet<Form> deferred = new HashSet<Form>();
 
+        /// <summary>
+        /// Answers a file dialog (Mono's dialog form of a FileDialog) with the given file.
+        /// </summary>
+        public static void File(Form f, string path)
+        {
+            object dialog = Get<CommonDialog>(f, "owner");
+            Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+            Get<Button>(dialog, "openSaveButton").PerformClick();
+        }
+
+        public static bool IsFileDialog(Form f)
+        {
+            return f.GetType().Name == "DialogForm";
+        }
+
         public static void Text(Form f, string box, string text)
         {
             Get<TextBox>(f, box).Text = text;
