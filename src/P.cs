@@ -78,17 +78,15 @@ namespace RegCsharp
 		}
 
 		/// <summary>
-		/// After the base class resizes the rectangle, the line is rebuilt from it: it starts at
-		/// the left edge and keeps a 7-pixel offset from the top.
+		/// After the base class resizes the rectangle, the line is rebuilt from it: it runs from
+		/// the left to the right edge and keeps a 7-pixel offset from the top.
 		/// </summary>
 		public override void MoveHandleTo(Point point, int handleNumber)
 		{
 			base.MoveHandleTo(point, handleNumber);
 			point1.X = rectangle.X;
 			point1.Y = rectangle.Y+7;
-			// The right end is taken from the handle position plus the rectangle width, not from
-			// the right edge of the rectangle.
-			point2.X = point.X+rectangle.Width;
+			point2.X = rectangle.X+rectangle.Width;
 			point2.Y = point1.Y;
 		}
 	}

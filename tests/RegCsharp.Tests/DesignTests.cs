@@ -40,17 +40,29 @@ namespace RegCsharp.Tests
         /// </summary>
         private static List<string> Design(MainForm m)
         {
-            return Ui.Dialogs(() => Ui.Menu(m, "reglerToolStripMenuItem"), f =>
+            return Ui.Dialogs(() => Ui.Menu(m, "reglerToolStripMenuItem"), Answer);
+        }
+
+        /// <summary>
+        /// Where no crossover is found, the design is not broken off and omega_d = 10 is set by
+        /// hand.
+        /// </summary>
+        private static void Answer(Form f)
+        {
+            if (f is CustomMeassageBox2 || f is Regreihe) Ui.Press(f, "buttonOK");
+            else if (f is STRECKAN) Ui.Press(f, "ok1");
+            else if (f is Regtyp)
             {
-                if (f is CustomMeassageBox2) Ui.Press(f, "buttonOK");
-                else if (f is STRECKAN) Ui.Press(f, "ok1");
-                else if (f is Regtyp)
-                {
-                    Ui.Text(f, "Edit1", "1");
-                    Ui.Text(f, "Edit3", "60");
-                    Ui.Press(f, "ok1");
-                }
-            });
+                Ui.Text(f, "Edit1", "1");
+                Ui.Text(f, "Edit3", "60");
+                Ui.Press(f, "ok1");
+            }
+            else if (f is CustomMeassageBox)
+            {
+                Ui.Text(f, "textBoxValue", "10");
+                Ui.Press(f, "buttonOK");
+            }
+            else if (f.GetType().Name == "MessageBoxForm") f.DialogResult = DialogResult.No;
         }
 
         private static Bodepas DesignWindow()
@@ -174,5 +186,80 @@ namespace RegCsharp.Tests
             Assert.Equal(new[] { 16.0, 1, 0.3 }, new[] { s.art, s.t, s.t2 });
             m.Dispose();
         }
-    }
+    
+        [Fact]
+        public void CascadeDesignsTheInnerControllerFirstAndThenTheOuter()
+        {
+            MainForm m = Ui.Start();
+            DrawArea d = m.drawArea1;
+            d.ActiveButton = DrawArea.DrawBlockType.Summierstelle;
+            Ui.Click(d, 48, 108);
+            d.ActiveButton = DrawArea.DrawBlockType.Summierstelle;
+            Ui.Click(d, 192, 108);
+            Ui.Place(d, DrawArea.DrawBlockType.sRegler, 120, 108);
+            Ui.Place(d, DrawArea.DrawBlockType.sRegler, 264, 108);
+            Ui.Place(d, DrawArea.DrawBlockType.PT1, 360, 108, "1", "0.1");
+            Ui.Place(d, DrawArea.DrawBlockType.PT1, 504, 108, "1", "1");
+            foreach (int x in new[] { 432, 576 })
+            {
+                d.ActiveButton = DrawArea.DrawBlockType.Verzweigung;
+                Ui.Click(d, x, 108);
+            }
+            for (int x = 0; x < 576; x += 48)
+                if (x != 96 && x != 240 && x != 336 && x != 480) Ui.Line(d, x, 108, x + 48, 108);
+            Ui.Line(d, 432, 108, 432, 168);
+            Ui.Line(d, 432, 168, 192, 168);
+            Ui.Line(d, 192, 168, 192, 108);
+            Ui.Line(d, 576, 108, 576, 216);
+            Ui.Line(d, 576, 216, 48, 216);
+            Ui.Line(d, 48, 216, 48, 108);
+            d.ActiveButton = DrawArea.DrawBlockType.Minus;
+            Ui.Click(d, 192, 144);
+            d.ActiveButton = DrawArea.DrawBlockType.Minus;
+            Ui.Click(d, 48, 144);
+            List<string> seen = Design(m);
+            Assert.Equal("Regreihe", seen[0]);
+            Assert.Equal(2, d.Regaus.rn);
+            Assert.Equal(3, d.bodeausgang);
+            Bodepas inner = DesignWindow();
+            inner.Close();
+            Assert.Equal(10, d.Regaus.omegaD);
+            Ui.Dialogs(() => inner.Close(), Answer);
+            Assert.Equal(1, d.Regaus.rn);
+            Assert.Equal(4, d.bodeausgang);
+            Bodepas outer = DesignWindow();
+            Assert.NotSame(inner, outer);
+            outer.Close();
+            outer.Close();
+            string report = m.frmreport.tBMainReport.Text;
+            Assert.True(report.IndexOf(Text1.mystr(11, 4, 0) + "2") < report.IndexOf(Text1.mystr(11, 4, 0) + "1"));
+            Assert.NotEqual(1.0, d.BlocksList[0].k);
+            Assert.NotEqual(1.0, d.BlocksList[1].k);
+            m.Dispose();
+        }
+
+        [Fact]
+        public void NewPhaseMarginFromTheDesignWindowMovesTheCrossover()
+        {
+            MainForm m = Loop(DrawArea.DrawBlockType.sRegler);
+            Block reg = m.drawArea1.BlocksList[0];
+            Design(m);
+            Bodepas b = DesignWindow();
+            double k60 = reg.k;
+            Ui.Dialogs(() => Ui.Call(b, "phasenreserveÄndernToolStripMenuItem_Click", b, EventArgs.Empty), f =>
+            {
+                Ui.Text(f, "textBoxValue", "45");
+                Ui.Press(f, "buttonOK");
+            });
+            double w = m.drawArea1.Regaus.omegaD;
+            Complex f0 = reg.k * (1 + 1 / (Complex.ImaginaryOne * w * reg.t)) / (1 - w * w + Complex.ImaginaryOne * w);
+            Assert.Equal(1.0, f0.Magnitude, 2);
+            Assert.Equal(-135.0, f0.Phase * 180 / Math.PI, 0);
+            Assert.True(reg.k > k60);
+            b.Close();
+            b.Close();
+            Assert.Contains(Text1.mystr(11, 5, 0) + "45.0", m.frmreport.tBMainReport.Text);
+            m.Dispose();
+        }
+}
 }

@@ -119,6 +119,13 @@ namespace RegCsharp.Tests
             Ui.Mouse(d, "OnMouseUp", 150, 125);
             Assert.True(pt1.Selected && d.SumList[0].Selected && d.WirkungsList[1].Selected);
             Assert.False(p.Selected);
+            // the handle at the lower right corner of the selected P block widens it, and its line
+            Ui.Click(d, 150, 200);
+            Ui.Mouse(d, "OnMouseDown", 192, 216);
+            Ui.Mouse(d, "OnMouseMove", 240, 228);
+            Ui.Mouse(d, "OnMouseUp", 240, 228);
+            Assert.Equal(0, p.HitTest(new System.Drawing.Point(236, 224)));
+            Assert.Equal(240, Ui.Get<System.Drawing.Point>(p, "point2").X);
             m.Dispose();
         }
 
