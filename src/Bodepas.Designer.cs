@@ -22,6 +22,10 @@ namespace RegCsharp
             this.darstellungToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.speichernAlsASCIIDateiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.endeReglerDatenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.previewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.druckenToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.curveInfoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.reglerInfoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.orstkurveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ortskurveBodediagrammToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.reglerauslegungToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -69,6 +73,9 @@ namespace RegCsharp
             // 
             this.darstellungToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.speichernAlsASCIIDateiToolStripMenuItem,
+            this.previewToolStripMenuItem,
+            this.druckenToolStripMenuItem1,
+            this.curveInfoToolStripMenuItem,
             this.endeReglerDatenToolStripMenuItem});
             this.darstellungToolStripMenuItem.Name = "darstellungToolStripMenuItem";
             this.darstellungToolStripMenuItem.Size = new System.Drawing.Size(57, 24);
@@ -80,6 +87,24 @@ namespace RegCsharp
             this.speichernAlsASCIIDateiToolStripMenuItem.Size = new System.Drawing.Size(250, 26);
             this.speichernAlsASCIIDateiToolStripMenuItem.Text = "Speichern als ASCII Datei";
             this.speichernAlsASCIIDateiToolStripMenuItem.Click += new System.EventHandler(this.speichernAlsASCIIDateiToolStripMenuItem_Click);
+            // 
+            // previewToolStripMenuItem
+            // 
+            this.previewToolStripMenuItem.Name = "previewToolStripMenuItem";
+            this.previewToolStripMenuItem.Text = "Druckvorschau";
+            this.previewToolStripMenuItem.Click += new System.EventHandler(this.previewToolStripMenuItem_Click);
+            // 
+            // druckenToolStripMenuItem1
+            // 
+            this.druckenToolStripMenuItem1.Name = "druckenToolStripMenuItem1";
+            this.druckenToolStripMenuItem1.Text = "Drucken";
+            this.druckenToolStripMenuItem1.Click += new System.EventHandler(this.druckenToolStripMenuItem1_Click);
+            // 
+            // curveInfoToolStripMenuItem
+            // 
+            this.curveInfoToolStripMenuItem.Name = "curveInfoToolStripMenuItem";
+            this.curveInfoToolStripMenuItem.Text = "Kurveninfo";
+            this.curveInfoToolStripMenuItem.Click += new System.EventHandler(this.toolStripCurveInfo_Click);
             // 
             // endeReglerDatenToolStripMenuItem
             // 
@@ -96,7 +121,6 @@ namespace RegCsharp
             this.orstkurveToolStripMenuItem.Name = "orstkurveToolStripMenuItem";
             this.orstkurveToolStripMenuItem.Size = new System.Drawing.Size(83, 24);
             this.orstkurveToolStripMenuItem.Text = "Orstkurve";
-            this.orstkurveToolStripMenuItem.Visible = false;
             // 
             // ortskurveBodediagrammToolStripMenuItem
             // 
@@ -110,10 +134,18 @@ namespace RegCsharp
             this.reglerauslegungToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.eckfrequenzNeuDarstellenToolStripMenuItem,
             this.phasenreserveÄndernToolStripMenuItem,
-            this.andererReglertypToolStripMenuItem});
+            this.andererReglertypToolStripMenuItem,
+            this.reglerInfoToolStripMenuItem});
+            this.reglerauslegungToolStripMenuItem.Enabled = false;
             this.reglerauslegungToolStripMenuItem.Name = "reglerauslegungToolStripMenuItem";
             this.reglerauslegungToolStripMenuItem.Size = new System.Drawing.Size(132, 24);
             this.reglerauslegungToolStripMenuItem.Text = "Reglerauslegung";
+            // 
+            // reglerInfoToolStripMenuItem
+            // 
+            this.reglerInfoToolStripMenuItem.Name = "reglerInfoToolStripMenuItem";
+            this.reglerInfoToolStripMenuItem.Text = "Reglerdaten";
+            this.reglerInfoToolStripMenuItem.Click += new System.EventHandler(this.ReglerInfo_Click);
             // 
             // eckfrequenzNeuDarstellenToolStripMenuItem
             // 
@@ -278,6 +310,7 @@ namespace RegCsharp
             this.chart2D1.AutoScaleButton = true;
             this.chart2D1.BackColorButton = true;
             this.chart2D1.BottomTitle = "";
+            this.chart2D1.ContextMenuStrip = this.ChartProperties;
             this.chart2D1.ButtonLinLog = true;
             this.chart2D1.ButtonPanel = true;
             this.chart2D1.ColorBlackButton = true;
@@ -428,6 +461,10 @@ namespace RegCsharp
         private System.Windows.Forms.ToolStripMenuItem darstellungToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem speichernAlsASCIIDateiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem endeReglerDatenToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem previewToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem druckenToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem curveInfoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem reglerInfoToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem orstkurveToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ortskurveBodediagrammToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem reglerauslegungToolStripMenuItem;

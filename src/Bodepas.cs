@@ -61,6 +61,8 @@ namespace RegCsharp
             // drawn, so the first drawing uses the final size.
             Resize_BodePlot();
             ScrollBarH.BringToFront();
+            // the curve choice belongs to the controller design
+            panel1.Visible = drawArea.designcontroller;
             ScrollBarV.Value = 50;
             ScrollBarH.Value = 50;            
 
@@ -570,6 +572,12 @@ namespace RegCsharp
             darstellungToolStripMenuItem.Text = "File";
             speichernAlsASCIIDateiToolStripMenuItem.Text = "Store as ASCII - file";
             endeReglerDatenToolStripMenuItem.Text = "Close Window";
+            previewToolStripMenuItem.Text = "Print preview";
+            druckenToolStripMenuItem1.Text = "Print";
+            curveInfoToolStripMenuItem.Text = "Curve info";
+            reglerInfoToolStripMenuItem.Text = "Controller data";
+            orstkurveToolStripMenuItem.Text = "Polar plot";
+            ortskurveBodediagrammToolStripMenuItem.Text = "&Polar plot/Bode plot";
             reglerauslegungToolStripMenuItem.Text = "Controller Design";
             eckfrequenzNeuDarstellenToolStripMenuItem.Text = "Corner frequency new";
             phasenreserveÄndernToolStripMenuItem.Text = "Change phase margin";

@@ -56,6 +56,9 @@ namespace RegCsharp.Tests
             Assert.Equal(-45.0, c.getPoint(1, 0)[1], 3);
             Assert.True(c.IsY2[1]);
             Assert.True(c.XLOG);
+            // without a design the window offers none of its parts
+            Assert.False(Ui.Get<ToolStripMenuItem>(b, "reglerauslegungToolStripMenuItem").Enabled);
+            Assert.False(Ui.Get<Panel>(b, "panel1").Visible);
             b.Close();
             m.Dispose();
         }
@@ -110,7 +113,7 @@ namespace RegCsharp.Tests
             Assert.Equal(-0.5, c.getPoint(0, 0)[1], 6);
             Assert.False(c.XLOG);
             // the menu of the window switches to the Bode view
-            Ui.Call(b, "ortskurveBodediagrammToolStripMenuItem_Click", b, EventArgs.Empty);
+            Ui.Get<ToolStripMenuItem>(b, "ortskurveBodediagrammToolStripMenuItem").PerformClick();
             Assert.Equal(2, c.Counter);
             Assert.Equal(-3.0103, c.getPoint(0, 0)[1], 3);
             b.Close();

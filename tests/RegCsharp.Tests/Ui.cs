@@ -123,7 +123,8 @@ namespace RegCsharp.Tests
 
         /// <summary>
         /// Runs action; every modal window that opens meanwhile is handed to answer, which closes
-        /// it (a window it leaves open is closed with Cancel). Returns the types of the windows.
+        /// it (a window it leaves open is closed with Cancel). Returns the types of the windows in
+        /// the order they opened.
         /// </summary>
         public static List<string> Dialogs(Action action, Action<Form> answer)
         {
@@ -139,8 +140,14 @@ namespace RegCsharp.Tests
                     if (!f.Modal || !f.Visible || done.Contains(f)) continue;
                     done.Add(f);
                     seen.Add(f.GetType().Name);
-                    answer(f);
-                    if (f.Visible && f.DialogResult == DialogResult.None && !deferred.Contains(f)) f.DialogResult = DialogResult.Cancel;
+                    // answered from the window's own message loop, so that a window the answer
+                    // opens is answered by the next tick
+                    Form g = f;
+                    g.BeginInvoke(new Action(() =>
+                    {
+                        answer(g);
+                        if (g.Visible && g.DialogResult == DialogResult.None && !deferred.Contains(g)) g.DialogResult = DialogResult.Cancel;
+                    }));
                 }
             };
             timer.Start();
