@@ -81,8 +81,8 @@ namespace RegCsharp
         }
         /// <summary>
         /// Closing in Bode mode gives back this window's slot in drawArea: the bode counter goes
-        /// down and the window leaves Tbodedg. In design mode drawArea plots the controller again,
-        /// but only if Baumr holds entries.
+        /// down and the window leaves Tbodedg. In design mode drawArea designs the next controller
+        /// while Baumr holds entries; after the last one the design mode ends.
         /// </summary>
         private void Bodepas_FormClosed(object sender, FormClosedEventArgs e)
         {
@@ -93,11 +93,12 @@ namespace RegCsharp
             }
             else if (drawArea.designcontroller)
             {
-                // With an empty Baumr no controller plot is requested after closing.
+                // With an empty Baumr no controller plot is requested after closing; the design ends.
                 if (regaus.Baumr.Count > 0) 
                 {
                     drawArea.ControllerAndPlot();
                 }
+                else drawArea.designcontroller = false;
             }
         }
         private void Bodepas_Resize(object sender, EventArgs e)

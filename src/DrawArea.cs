@@ -296,14 +296,10 @@ namespace RegCsharp
                     e.Add(sign * s.Number);
                     return;
                 }
-            foreach (Verzweigung v in VerzwList)
-                if (!v.VerSumCheck(p))
-                {
-                    foreach (Wirkungslinie l in WirkungsList)
-                        if (v.wirkungsuchen(l) > 0) Verfolgen(l, sign, e, seen, ref next);
-                    return;
-                }
-            foreach (Summierstelle s in SumList)
+            // a branch point is a summing point with a single line ending in it
+            List<Summierstelle> points = new List<Summierstelle>(VerzwList);
+            points.AddRange(SumList);
+            foreach (Summierstelle s in points)
                 if (!s.VerSumCheck(p))
                 {
                     foreach (Wirkungslinie l in WirkungsList)

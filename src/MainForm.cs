@@ -185,7 +185,6 @@ namespace RegCsharp
         /// </summary>
         private void BodePlot(bool polar)
         {
-            drawArea1.designcontroller = false;
             drawArea1.ortswahl = polar;
             drawArea1.EingaengeBelegen();
             drawArea1.Refresh();
@@ -205,7 +204,6 @@ namespace RegCsharp
 
         private void bodeRechnerToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            drawArea1.designcontroller = false;
             if (formBodeBay == null) formBodeBay = new FormBodeBay(this);
             if (spr == 1) formBodeBay.english();
             formBodeBay.Show();

@@ -92,6 +92,7 @@ namespace RegCsharp.Tests
             b.Close();
             Assert.True(b.IsDisposed);
             Assert.True(reg.dd);
+            Assert.False(m.drawArea1.designcontroller);
             m.Dispose();
         }
 

@@ -116,11 +116,6 @@ namespace RegCsharp.Tests
                 .Invoke(c, new object[] { new KeyEventArgs(key) });
         }
 
-        public static void Tool(DrawArea d, DrawArea.DrawBlockType tool)
-        {
-            d.ActiveButton = tool;
-        }
-
         /// <summary>
         /// Runs action; every modal window that opens meanwhile is handed to answer, which closes
         /// it (a window it leaves open is closed with Cancel). Returns the types of the windows in
