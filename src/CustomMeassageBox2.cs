@@ -27,6 +27,11 @@ namespace RegCsharp
             labelPrompt.Text = prompt;
             labelHint.Text = hint;
             textBoxBlock.Text = drawArea.bodeausgang.ToString();
+            // the texts have several lines: each row goes below the one above
+            labelHint.Top = labelPrompt.Bottom + 12;
+            textBoxBlock.Top = labelHint.Bottom + 6;
+            buttonOK.Top = buttonCancel.Top = textBoxBlock.Bottom + 12;
+            ClientSize = new Size(Math.Max(360, Math.Max(labelPrompt.Right, labelHint.Right) + 12), buttonOK.Bottom + 12);
         }
 
         private void buttonOK_Click(object sender, EventArgs e)

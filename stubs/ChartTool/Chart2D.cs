@@ -240,6 +240,16 @@ namespace ChartTool
         #endregion
 
         #region drawing
+        /// <summary>
+        /// The designers' minimum size is scaled with the form, as the framework does; Mono leaves
+        /// it unscaled, and the chart would outgrow its window.
+        /// </summary>
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            MinimumSize = new Size((int)(MinimumSize.Width * factor.Width), (int)(MinimumSize.Height * factor.Height));
+            base.ScaleControl(factor, specified);
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             Graphics g = e.Graphics;
