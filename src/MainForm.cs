@@ -125,14 +125,10 @@ namespace RegCsharp
         /// </summary>
         private static double Next125(double x, bool up)
         {
-            double p = Math.Pow(10, Math.Floor(Math.Log10(x)) - 1);
-            double next = double.NaN;
-            for (int i = 0; i < 9; i++)
-            {
-                double s = new[] { 1.0, 2.0, 5.0 }[i % 3] * p * Math.Pow(10, i / 3);
-                if (up ? s > x * (1 + 1e-9) && !(next <= s) : s < x * (1 - 1e-9) && !(next >= s)) next = s;
-            }
-            return next;
+            double decade = Math.Pow(10, Math.Floor(Math.Log10(x) + 1e-9));
+            foreach (double m in up ? new[] { 1.0, 2, 5, 10 } : new[] { 5.0, 2, 1, 0.5 })
+                if (up ? m * decade > x * (1 + 1e-9) : m * decade < x * (1 - 1e-9)) return m * decade;
+            return x;
         }
 
         #region menu

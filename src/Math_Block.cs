@@ -35,11 +35,6 @@ namespace RegCsharp
         {
         }
 
-        public override void GetObjectData(SerializationInfo info, StreamingContext ctxt)
-        {
-            base.GetObjectData(info, ctxt);
-        }
-
         public override int gli => (int)Type.Reg;
 
         public override string name => "Math";
@@ -48,11 +43,6 @@ namespace RegCsharp
         {
             base.Draw(g);
             g.DrawString(Functions[fu - 1], new Font("Arial", 9.0f), Brushes.Black, rectangle.X + 2, rectangle.Y + 4);
-        }
-
-        public override void Move(int deltaX, int deltaY)
-        {
-            base.Move(deltaX, deltaY);
         }
     }
 }

@@ -74,10 +74,5 @@ namespace RegCsharp
 			base.Draw(g);
 			g.DrawString("aReg", new Font("Arial", 10), Brushes.Black, rectangle.X + 3, rectangle.Y + 3);
 		}
-
-		public override void Move(int deltaX, int deltaY)
-		{
-			base.Move(deltaX, deltaY);
-		}
 	}
 }
