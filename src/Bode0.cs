@@ -116,7 +116,7 @@ namespace RegCsharp
                 // eing and ausg.
                 this.eing = Convert.ToInt16(this.Edit2.Text);
                 this.ausg = Convert.ToInt16(this.Edit3.Text);
-                dt.ConvertToDouble(Edit1.Text, ref num);
+                if (!dt.ConvertToDouble(Edit1.Text, ref num)) throw new FormatException();
                 this.omega = num;
                 mecheck = true;
             }

@@ -415,6 +415,7 @@ namespace RegCsharp
         private void toolStripCurveInfo_Click(object sender, EventArgs e)
         {
             labelcurve.Visible = !(labelcurve.Visible);
+            labelcurve.BringToFront();
             if (!(drawArea.designcontroller))
             {
                 labelcurve.Text = Text1.mystr(9, 35, MainForm.spr);

@@ -225,6 +225,9 @@ namespace RegCsharp
             dialog.StartPosition = FormStartPosition.Manual;
             dialog.Location = PointToScreen(e.Location);
             dialog.ShowDialog(this);
+            // Under a window manager a message box is owned by the active dialog; a dialog left to
+            // the finalizer would be laid out there after its fonts are gone, and Mono stops.
+            dialog.Dispose();
             Refresh();
         }
 
@@ -253,14 +256,14 @@ namespace RegCsharp
                 b.fu = functions.SelectedIndex + 1;
                 // the operating point is asked again for the new function
                 b.dd = false;
-                new PropertiesDialog(b) { StartPosition = FormStartPosition.CenterParent }.ShowDialog(this);
+                using (PropertiesDialog dialog = new PropertiesDialog(b) { StartPosition = FormStartPosition.CenterParent }) dialog.ShowDialog(this);
             }
             Refresh();
         }
 
         public void GeneratorPopUp(Generator_Block b)
         {
-            new FunktionGenerator(b) { StartPosition = FormStartPosition.CenterParent }.ShowDialog(this);
+            using (FunktionGenerator dialog = new FunktionGenerator(b) { StartPosition = FormStartPosition.CenterParent }) dialog.ShowDialog(this);
             Refresh();
         }
         #endregion

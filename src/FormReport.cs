@@ -36,11 +36,17 @@ namespace RegCsharp
         public FormReport()
         {
             InitializeComponent();
+            deutsch();
+        }
+
+        public void deutsch()
+        {
             toolStripButtonPreview.ToolTipText = "Druckvorschau";
             tSB42StoreTxt.ToolTipText = "Speichere Report als .txt- Datei";
             toolStripButton41Clear.ToolTipText = "Lösche Report";
             toolStripButton32SetUp.ToolTipText = "Druckerseiten einrichten";
             toolStripButton31Print.ToolTipText = "Drucke Report";
+            cBTopMost.Text = "Immer nach vorn";
         }
 
         private void FormReport_FormClosing(object sender, FormClosingEventArgs e)

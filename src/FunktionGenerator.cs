@@ -88,10 +88,10 @@ namespace RegCsharp
             {
                 if (Edit1.Visible)
                 {
-                    dt.ConvertToDouble(Edit1.Text, ref r);
+                    if (!dt.ConvertToDouble(Edit1.Text, ref r)) throw new FormatException();
                     genBlock.t = r;
                 }
-                dt.ConvertToDouble(Edit2.Text, ref r);
+                if (!dt.ConvertToDouble(Edit2.Text, ref r)) throw new FormatException();
                 genBlock.k = r;
 
                 // Input that fails to convert, such as "n", means no time limit. It is stored as

@@ -21,7 +21,7 @@ namespace RegCsharp
 
         public T this[int index]
         {
-            get { return list[index]; }
+            get { return index >= 0 && index < list.Count ? list[index] : null; }
             set { list[index] = value; }
         }
 

@@ -423,9 +423,7 @@ public class LISTE1:System.Windows.Forms.Form
 
 						try
 						{
-							// ConvertToDouble reports failure by its return value here; on failure
-							// wert keeps its previous value and is still assigned.
-							dt.ConvertToDouble(textBox2.Text, ref wert);
+							if (!dt.ConvertToDouble(textBox2.Text, ref wert)) throw new FormatException();
 							pb.grenze = wert;
 						}
 						catch (FormatException ex)
@@ -437,7 +435,7 @@ public class LISTE1:System.Windows.Forms.Form
 						{
 							try
 							{
-								dt.ConvertToDouble(tBSampleTime.Text, ref wert);
+								if (!dt.ConvertToDouble(tBSampleTime.Text, ref wert)) throw new FormatException();
 								pb.t = wert;
 								pb.delay = (int)nudDelay.Value;
 							}

@@ -439,10 +439,10 @@ namespace RegCsharp
         {
             for (int i=0; i<256;i++)
             {            
-                bet.sprungantwort[i, 1] = regalt.Pfrequenzgang[5].frequenzgang[i].re;
-                bet.sprungantwort[i, 0] = regalt.omega[i];
-                pha.sprungantwort[i, 1] = regalt.Pfrequenzgang[5].frequenzgang[i].im;
-                pha.sprungantwort[i, 0] = regalt.omega[i];  
+                bet.sprungantwort[i, 1] = regalt.Pfrequenzgang[5].frequenzgang[i + 1].re;
+                bet.sprungantwort[i, 0] = regalt.omega[i + 1];
+                pha.sprungantwort[i, 1] = regalt.Pfrequenzgang[5].frequenzgang[i + 1].im;
+                pha.sprungantwort[i, 0] = regalt.omega[i + 1];  
             }            
         }
 

@@ -426,7 +426,7 @@ namespace RegCsharp
             // Dead time is the excess phase at the limit beyond the d / 20 × 90 degrees expected
             // from the slope, converted to radians and divided by ω. Negative results are clipped
             // to zero.
-            pfblo.t2 = (pfblo.FreqCom[lo].im - pfblo.d * 90 / 20) * Math.PI / 180 / pfblo.Omegab[pfblo.Ogr];
+            pfblo.t2 = (pfblo.d * 90 / 20 - pfblo.FreqCom[lo].im) * Math.PI / 180 / pfblo.Omegab[pfblo.Ogr];
             if (pfblo.t2 < 0) pfblo.t2 = 0;
             lbl_t_Value.Text = pfblo.t2.ToString("F5") + " s";
             // Unit scaling: values below 1 s are shown in ms, and values below 1 ms in µs.
@@ -608,6 +608,9 @@ namespace RegCsharp
                 RB_Zeit.Checked = true;
             }
             chart2D1.clearAll();
+            // The step response is drawn over time: the frequency data's x * 2 pi is left out.
+            bool xaxisLog = frmLO.LO1.XaxisLog;
+            frmLO.LO1.XaxisLog = false;
             if (RB_Korrigieren.Checked)
             {
                 frmLO.LO1.selectedCurve = 1;
@@ -632,6 +635,7 @@ namespace RegCsharp
                 pfblo.Zeitfu = pfblo.ZeitfuNPnichtKorr;
                 
             }
+            frmLO.LO1.XaxisLog = xaxisLog;
         }
 
         #endregion

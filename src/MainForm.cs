@@ -94,12 +94,12 @@ namespace RegCsharp
         /// Moves the value of nud to the next value of the series 1, 2, 5, 10, ... in the direction
         /// in which it was changed (from the last value of the series, else by one Increment),
         /// within min..max. A value of the series is left as it is, so the ValueChanged that
-        /// setting it raises ends there.
+        /// setting it raises ends there, unless it is the Minimum that a step down was clamped to.
         /// </summary>
         public void nUD1_2_5(NumericUpDown nud, double min, double max)
         {
             double value = (double)nud.Value;
-            if (InSeries125(value))
+            if (InSeries125(value) && !(value == (double)nud.Minimum && nud.Tag is double && value < (double)nud.Tag))
             {
                 nud.Tag = value;
                 return;
@@ -186,6 +186,7 @@ namespace RegCsharp
             drawArea1.Refresh();
             Bode0 bode0 = new Bode0(drawArea1) { StartPosition = FormStartPosition.CenterParent };
             bode0.ShowDialog(this);
+            bode0.Dispose();
             if (bode0.abr) return;
             if (DrawArea.bodezahl >= 5)
             {
@@ -236,7 +237,7 @@ namespace RegCsharp
 
         private void reportToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (spr == 1) frmreport.english();
+            if (spr == 1) frmreport.english(); else frmreport.deutsch();
             frmreport.Show();
             frmreport.BringToFront();
         }

@@ -200,13 +200,13 @@ namespace RegCsharp
             { 
                 // The fields are assigned one by one, so a format error in a later box leaves the
                 // earlier fields already changed on the block.
-                dt.ConvertToDouble(Edit2.Text, ref zahl);
+                if (!dt.ConvertToDouble(Edit2.Text, ref zahl)) throw new FormatException();
                o.t = zahl;
-               dt.ConvertToDouble(Edit4.Text, ref zahl);
+               if (!dt.ConvertToDouble(Edit4.Text, ref zahl)) throw new FormatException();
                o.grenze = zahl;
-               dt.ConvertToDouble(Edit1.Text, ref zahl);
+               if (!dt.ConvertToDouble(Edit1.Text, ref zahl)) throw new FormatException();
                o.k = zahl;
-               dt.ConvertToDouble(Edit3.Text, ref zahl);
+               if (!dt.ConvertToDouble(Edit3.Text, ref zahl)) throw new FormatException();
                o.d = zahl;
             }
             catch (System.FormatException exp)

@@ -368,6 +368,7 @@ namespace RegCsharp
                         {
                             STRECKAN str = new STRECKAN(this) { StartPosition = System.Windows.Forms.FormStartPosition.CenterParent };
                             str.ShowDialog(drawArea);
+                            str.Dispose();
                         }
                         if (abr) { baumr.RemoveAt(0); regzahlt = 0; return; }
                         if (!freqscro) rtyp = 11;
@@ -408,6 +409,7 @@ namespace RegCsharp
                         {
                             Regtyp rgtp = new Regtyp(this) { StartPosition = System.Windows.Forms.FormStartPosition.CenterParent };
                             rgtp.ShowDialog(drawArea);
+                            rgtp.Dispose();
 
                         }
                         if (abr) { baumr.RemoveAt(0); regzahlt = 0; return; }

@@ -103,7 +103,7 @@ namespace RegCsharp
             regaus.sym = te4.Checked ? true : false;
             try
             {
-                dt.ConvertToDouble(Edit1.Text, ref num);
+                if (!dt.ConvertToDouble(Edit1.Text, ref num)) throw new FormatException();
                 block.t = num;
                 regaus.drawArea.Tnstart[regaus.rn - 1] = num;
             }
@@ -118,7 +118,7 @@ namespace RegCsharp
             }
             try
             {
-                dt.ConvertToDouble(Edit3.Text, ref num);
+                if (!dt.ConvertToDouble(Edit3.Text, ref num)) throw new FormatException();
                 regaus.phires = num;
             }
             catch (FormatException e)

@@ -142,7 +142,7 @@ namespace RegCsharp
                     // remaining fields are still written.
                     try
                     {
-                        dt.ConvertToDouble(Edit2.Text, ref num);
+                        if (!dt.ConvertToDouble(Edit2.Text, ref num)) throw new FormatException();
                         regaus.BlocksList[regaus.rn - 1].t2 = num;
                         regaus.drawArea.Tvstart[regaus.rn - 1] = num;
                     }
@@ -155,7 +155,7 @@ namespace RegCsharp
                 {
                     try
                     {
-                        dt.ConvertToDouble(Edit2a.Text, ref num);
+                        if (!dt.ConvertToDouble(Edit2a.Text, ref num)) throw new FormatException();
                         regaus.BlocksList[regaus.rn - 1].t2 = num;
                         regaus.drawArea.St_startValues[regaus.rn - 1] = num;
                     }
@@ -171,7 +171,7 @@ namespace RegCsharp
                 {
                     try
                     {
-                        dt.ConvertToDouble(Edit3.Text, ref num);
+                        if (!dt.ConvertToDouble(Edit3.Text, ref num)) throw new FormatException();
                         regaus.BlocksList[regaus.rn - 1].d = num;
                         regaus.drawArea.St_startValues[regaus.rn - 1] = num;
                     }

@@ -184,10 +184,9 @@ namespace RegCsharp
                                 co = Math.Cos(pf);
                                 pf = -Math.Sin(pf);
 
-                                pfrequenzgang[0].frequenzgang[ii].re = pfrequenzgang[0].frequenzgang[ii].re * co - pfrequenzgang[0].frequenzgang[ii].im * pf;
-                                // At this point re already holds the rotated value, so the
-                                // imaginary part is computed from the new real part.
+                                si = pfrequenzgang[0].frequenzgang[ii].re * co - pfrequenzgang[0].frequenzgang[ii].im * pf;
                                 pfrequenzgang[0].frequenzgang[ii].im = pfrequenzgang[0].frequenzgang[ii].im * co + pfrequenzgang[0].frequenzgang[ii].re * pf;
+                                pfrequenzgang[0].frequenzgang[ii].re = si;
                               
                             }
                             
@@ -242,8 +241,9 @@ namespace RegCsharp
                                 co = Math.Cos(pf);
                                 pf = -Math.Sin(pf);
 
-                                pfrequenzgang[0].frequenzgang[ii].re = pfrequenzgang[0].frequenzgang[ii].re * co - pfrequenzgang[0].frequenzgang[ii].im * pf;
+                                si = pfrequenzgang[0].frequenzgang[ii].re * co - pfrequenzgang[0].frequenzgang[ii].im * pf;
                                 pfrequenzgang[0].frequenzgang[ii].im = pfrequenzgang[0].frequenzgang[ii].im * co + pfrequenzgang[0].frequenzgang[ii].re * pf;
+                                pfrequenzgang[0].frequenzgang[ii].re = si;
 
                             }
                             break;
@@ -316,8 +316,9 @@ namespace RegCsharp
                             co = Math.Cos(pf);
                             pf = -Math.Sin(pf);
 
-                            pfrequenzgang[0].frequenzgang[ii].re = pfrequenzgang[0].frequenzgang[ii].re * co - pfrequenzgang[0].frequenzgang[ii].im * pf;
+                            si = pfrequenzgang[0].frequenzgang[ii].re * co - pfrequenzgang[0].frequenzgang[ii].im * pf;
                             pfrequenzgang[0].frequenzgang[ii].im = pfrequenzgang[0].frequenzgang[ii].im * co + pfrequenzgang[0].frequenzgang[ii].re * pf;
+                            pfrequenzgang[0].frequenzgang[ii].re = si;
 
                         }
 

@@ -64,6 +64,22 @@ namespace RegCsharp.Tests
         }
 
         [Fact]
+        public void SampledControllerHasTheMagnitudeOfTheContinuousOneAndTheHalfSampleDelay()
+        {
+            MainForm m = Ui.Start();
+            DrawArea d = m.drawArea1;
+            Ui.Line(d, 0, 108, 96, 108);
+            Block reg = Ui.Place(d, DrawArea.DrawBlockType.aRegler, 120, 108, "2.5", "1.25");
+            reg.t2 = 0.2;
+            Bodepas b = Plot(m, "bodeToolStripMenuItem", "1000", "71", "1");
+            // 2.5 (1 + 1 / (j 1250) + j 200) exp(-j 1000 * 0.005 / 2)
+            Assert.Equal(20 * Math.Log10(2.5 * Math.Sqrt(1 + Math.Pow(200 - 0.0008, 2))), b.chart2D1.getPoint(0, 0)[1], 3);
+            Assert.Equal((Math.Atan(200 - 0.0008) - 2.5) * 180 / Math.PI, b.chart2D1.getPoint(1, 0)[1], 3);
+            b.Close();
+            m.Dispose();
+        }
+
+        [Fact]
         public void MinusFeedbackGivesTheClosedLoopInTheBodeCalculator()
         {
             Block pt1, p;

@@ -124,6 +124,21 @@ namespace RegCsharp.Tests
         }
 
         [Fact]
+        public void ProcessOutputWithoutABlockIsRefusedAndAskedAgain()
+        {
+            MainForm m = Loop(DrawArea.DrawBlockType.sRegler);
+            int asked = 0;
+            List<string> seen = Ui.Dialogs(() => Ui.Menu(m, "reglerToolStripMenuItem"), f =>
+            {
+                if (f is CustomMeassageBox2 && asked++ == 0) { Ui.Text(f, "textBoxBlock", "5"); Ui.Press(f, "buttonOK"); }
+                if (f.GetType().Name == "MessageBoxForm") f.DialogResult = DialogResult.OK;
+            });
+            Assert.Equal(new[] { "CustomMeassageBox2", "MessageBoxForm", "CustomMeassageBox2" }, seen.ToArray());
+            Assert.Null(DesignWindow());
+            m.Dispose();
+        }
+
+        [Fact]
         public void VelocityAlgorithmCoefficients()
         {
             abtastRegler_Block a = new abtastRegler_Block { k = 2, t = 0.5, t2 = 0.1, d = 5, a_t = 0.01 };

@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
+using ChartTool;
 using Microsoft.Win32;
 using Xunit;
 
@@ -11,16 +13,22 @@ namespace RegCsharp.Tests
     {
         /// <summary>
         /// Places a block whose dialog opens frmLoadOptions from a tool button; the loader gets
-        /// the text of a file as if read through its file dialog.
+        /// the text of a file as if read through its file dialog. check sees the block's dialog
+        /// after the load.
         /// </summary>
-        private static Block Load(DrawArea d, DrawArea.DrawBlockType tool, string data, bool hertz)
+        private static Block Load(DrawArea d, DrawArea.DrawBlockType tool, string data, bool hertz, Action<Form> check = null)
         {
             Ui.Line(d, 0, 108, 96, 108);
             d.ActiveButton = tool;
             Ui.Dialogs(() => Ui.Click(d, 120, 108), f =>
             {
                 if (f is LISTFkl || f is LISTESpAblock)
-                    Ui.Later(f, () => { Ui.Get<ToolStripButton>(f, "toolStripButton1").PerformClick(); f.Close(); });
+                    Ui.Later(f, () =>
+                    {
+                        Ui.Get<ToolStripButton>(f, "toolStripButton1").PerformClick();
+                        if (check != null) check(f);
+                        f.Close();
+                    });
                 if (f is frmLoadOptions)
                     Ui.Later(f, () =>
                     {
@@ -43,10 +51,19 @@ namespace RegCsharp.Tests
                 double f = 0.01 * Math.Pow(10, 4.0 * i / 255), w = 2 * Math.PI * f * 0.1;
                 data.AppendLine(string.Format(CultureInfo.InvariantCulture, "{0} {1} {2}", f, -10 * Math.Log10(1 + w * w), -Math.Atan(w) * 180 / Math.PI));
             }
-            Frequenzgang_Block b = (Frequenzgang_Block)Load(m.drawArea1, DrawArea.DrawBlockType.Fkl, data.ToString(), true);
+            double[] lastTime = null;
+            Frequenzgang_Block b = (Frequenzgang_Block)Load(m.drawArea1, DrawArea.DrawBlockType.Fkl, data.ToString(), true, f =>
+            {
+                Ui.Get<RadioButton>(f, "RB_Zeit").Checked = true;
+                Chart2D c = Ui.Get<Chart2D>(f, "chart2D1");
+                lastTime = c.getPoint(0, c.CurvePoints[0] - 1);
+            });
             // step response of the PT1 with T = 0.1 s over 512 points of b.t / 512
             for (int i = 16; i < 512; i += 16)
                 Assert.InRange(b.Zeitfu[i] - (1 - Math.Exp(-b.t / 512 * i / 0.1)), -0.03, 0.03);
+            // the step response is drawn over its time, which the frequencies' x * 2 pi leaves alone
+            Assert.Equal(b.t * 511 / 512, lastTime[0], 9);
+            Assert.Equal(0, b.t2);
             Bodepas bp = BodeTests.Plot(m, "bodeToolStripMenuItem", "10", "71", "1");
             Assert.Equal(-3.01, bp.chart2D1.getPoint(0, 0)[1], 1);
             Assert.Equal(-45, bp.chart2D1.getPoint(1, 0)[1], 0);
@@ -61,8 +78,12 @@ namespace RegCsharp.Tests
             StringBuilder data = new StringBuilder();
             for (int i = 0; i < 512; i++)
                 data.AppendLine(string.Format(CultureInfo.InvariantCulture, "{0} {1}", 0.002 * i, 1 - Math.Exp(-0.02 * i)));
-            Block b = Load(m.drawArea1, DrawArea.DrawBlockType.Sprungantwort, data.ToString(), false);
+            Sprungantwort bet = null;
+            Block b = Load(m.drawArea1, DrawArea.DrawBlockType.Sprungantwort, data.ToString(), false, f => bet = Ui.Get<Sprungantwort>(f, "bet"));
             Assert.Equal(1.022, b.t, 9);
+            // the frequency response that the dialog shows and saves is in dB from its first row
+            double w0 = bet.sprungantwort[0, 0];
+            Assert.InRange(bet.sprungantwort[0, 1] + 10 * Math.Log10(1 + w0 * w0 / 100), -0.5, 0.5);
             Assert.Equal(1.0, b.k, 3);
             Bodepas bp = BodeTests.Plot(m, "bodeToolStripMenuItem", "1", "71", "1");
             // omega starts at pi / (10 t); the 97th point lies at 12.24 rad/s
@@ -71,6 +92,43 @@ namespace RegCsharp.Tests
             Assert.Equal(-10 * Math.Log10(1 + w * w / 100), bp.chart2D1.getPoint(0, 96)[1], 0);
             Assert.InRange(bp.chart2D1.getPoint(1, 96)[1] + Math.Atan(w / 10) * 180 / Math.PI, -2, 2);
             bp.Close();
+            m.Dispose();
+        }
+
+        [Fact]
+        public void MeasuredFrequencyResponseFindsTheDeadTimeAboveItsData()
+        {
+            MainForm m = Ui.Start();
+            StringBuilder data = new StringBuilder();
+            // 0.5 / (1 + p)^2 * exp(-0.1 p)
+            for (int i = 0; i < 256; i++)
+            {
+                double f = 0.01 * Math.Pow(10, 4.0 * i / 255), w = 2 * Math.PI * f;
+                data.AppendLine(string.Format(CultureInfo.InvariantCulture, "{0} {1} {2}", f, 20 * Math.Log10(0.5 / (1 + w * w)), -(2 * Math.Atan(w) + 0.1 * w) * 180 / Math.PI));
+            }
+            Frequenzgang_Block b = (Frequenzgang_Block)Load(m.drawArea1, DrawArea.DrawBlockType.Fkl, data.ToString(), true);
+            Assert.Equal(-40, b.d);
+            Assert.InRange(b.t2, 0.095, 0.11);
+            m.Dispose();
+        }
+
+        [Fact]
+        public void NonNumericGainGetsItsMessageAndTheDialogStaysOpen()
+        {
+            MainForm m = Ui.Start();
+            DrawArea d = m.drawArea1;
+            d.ActiveButton = DrawArea.DrawBlockType.P;
+            bool open = false;
+            List<string> seen = Ui.Dialogs(() => Ui.Click(d, 120, 108), f =>
+            {
+                if (!(f is PropertiesDialog)) return;
+                Ui.Text(f, "Edit1", "abc");
+                Ui.Press(f, "buttonOK");
+                open = f.Visible;
+            });
+            Assert.Equal(new[] { "PropertiesDialog", "MessageBoxForm" }, seen.ToArray());
+            Assert.True(open);
+            Assert.Equal(1.0, d.BlocksList[0].k);
             m.Dispose();
         }
 

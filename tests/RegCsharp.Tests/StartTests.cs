@@ -42,9 +42,14 @@ namespace RegCsharp.Tests
             ToolStrip tools = Ui.Get<ToolStrip>(m, "toolStrip1");
             Assert.Equal("P-block", tools.Items[1].ToolTipText);
             Assert.Equal("Pointer", tools.Items[0].Text);
+            Ui.Menu(m, "reportToolStripMenuItem");
+            Assert.Equal("Allways on Top", Ui.Get<CheckBox>(m.frmreport, "cBTopMost").Text);
             Ui.Menu(m, "deutschToolStripMenuItem");
             Assert.Equal(0, MainForm.spr);
             Assert.Equal("P-Glied", tools.Items[1].ToolTipText);
+            Ui.Menu(m, "reportToolStripMenuItem");
+            Assert.Equal("Immer nach vorn", Ui.Get<CheckBox>(m.frmreport, "cBTopMost").Text);
+            m.frmreport.Hide();
             m.Dispose();
         }
 
@@ -73,6 +78,8 @@ namespace RegCsharp.Tests
             Assert.Equal(2, n.DecimalPlaces);
             n.Value = 0.03m;
             Assert.Equal(0.02m, n.Value);
+            n.DownButton();
+            Assert.Equal(0.01m, n.Value);
             n.Value = 5;
             Assert.Equal(5m, n.Value);
             n.Value = 5.06m;
