@@ -70,6 +70,7 @@ namespace RegCsharp
 			// handlers update it while the dialog is open.
 			LO1 = new LoadOpt();
             LO1.init();
+            if (MainForm.spr == 0) deutsch();
 		}
 
 		

@@ -124,11 +124,17 @@ namespace RegCsharp.Tests
                 if (!(f is PropertiesDialog)) return;
                 Ui.Text(f, "Edit1", "abc");
                 Ui.Press(f, "buttonOK");
-                open = f.Visible;
+                // once the message is answered and the dialog's loop has run
+                Ui.Later(f, () =>
+                {
+                    open = f.Visible && Ui.Get<TextBox>(f, "Edit1").Text == "abc" && d.BlocksList[0].k == 1;
+                    Ui.Text(f, "Edit1", "3");
+                    Ui.Press(f, "buttonOK");
+                });
             });
             Assert.Equal(new[] { "PropertiesDialog", "MessageBoxForm" }, seen.ToArray());
             Assert.True(open);
-            Assert.Equal(1.0, d.BlocksList[0].k);
+            Assert.Equal(3.0, d.BlocksList[0].k);
             m.Dispose();
         }
 

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -36,8 +37,24 @@ namespace RegCsharp.Tests
         public void LanguageMenuSwitchesBetweenGermanAndEnglish()
         {
             MainForm m = Ui.Start();
+            // the title of the load-file dialog that the Bode calculator's import button opens
+            Ui.Menu(m, "bodeRechnerToolStripMenuItem");
+            FormBodeBay bode = Ui.Get<FormBodeBay>(m, "formBodeBay");
+            string title = null;
+            Action load = () => Ui.Dialogs(() => Ui.Get<Button>(bode, "butLoadCurve").PerformClick(), f =>
+            {
+                if (!(f is frmLoadOptions)) return;
+                title = f.Text;
+                Ui.Get<ToolStripButton>(f, "toolStripButton4").PerformClick();
+            });
+            load();
+            Assert.Equal("Lade Datei mit Kurvendaten", title);
             Ui.Menu(m, "englishToolStripMenuItem");
             Assert.Equal(1, MainForm.spr);
+            Ui.Menu(m, "bodeRechnerToolStripMenuItem");
+            load();
+            Assert.Equal("Load file with Curve data", title);
+            bode.Close();
             Assert.Equal("File", Ui.Get<ToolStripMenuItem>(m, "dateiToolStripMenuItem").Text);
             ToolStrip tools = Ui.Get<ToolStrip>(m, "toolStrip1");
             Assert.Equal("P-block", tools.Items[1].ToolTipText);

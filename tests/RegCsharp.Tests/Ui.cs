@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using RegCsharp;
@@ -161,8 +162,10 @@ namespace RegCsharp.Tests
             deferred.Add(f);
             f.BeginInvoke(new Action(() =>
             {
-                // waits while a window that f opened itself is still open
-                if (Application.OpenForms[Application.OpenForms.Count - 1] != f) Later(f, step);
+                // waits while a window that f opened itself is still open; a closed f takes no step
+                List<Form> open = Application.OpenForms.Cast<Form>().ToList();
+                if (!open.Contains(f)) return;
+                if (open[open.Count - 1] != f) Later(f, step);
                 else step();
             }));
         }
