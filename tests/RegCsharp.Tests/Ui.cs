@@ -137,12 +137,14 @@ namespace RegCsharp.Tests
                     done.Add(f);
                     seen.Add(f.GetType().Name);
                     // answered from the window's own message loop, so that a window the answer
-                    // opens is answered by the next tick
+                    // opens is answered by the next tick; an answer that fails is reported, and
+                    // still closes it
                     Form g = f;
                     g.BeginInvoke(new Action(() =>
                     {
-                        answer(g);
-                        if (g.Visible && g.DialogResult == DialogResult.None && !deferred.Contains(g)) g.DialogResult = DialogResult.Cancel;
+                        try { answer(g); }
+                        catch (Exception e) { errors.Add(e); }
+                        finally { if (g.Visible && g.DialogResult == DialogResult.None && !deferred.Contains(g)) g.DialogResult = DialogResult.Cancel; }
                     }));
                 }
             };
@@ -155,7 +157,7 @@ namespace RegCsharp.Tests
 
         /// <summary>
         /// Runs a step of a dialog after the current timer tick, from the dialog's own message
-        /// loop, so that a dialog it opens is answered as well.
+        /// loop, so that a dialog it opens is answered as well; a step that fails closes it.
         /// </summary>
         public static void Later(Form f, Action step)
         {
@@ -166,7 +168,12 @@ namespace RegCsharp.Tests
                 List<Form> open = Application.OpenForms.Cast<Form>().ToList();
                 if (!open.Contains(f)) return;
                 if (open[open.Count - 1] != f) Later(f, step);
-                else step();
+                else
+                {
+                    // a step that fails is reported, and closes its dialog
+                    try { step(); }
+                    catch (Exception e) { errors.Add(e); f.DialogResult = DialogResult.Cancel; }
+                }
             }));
         }
 
