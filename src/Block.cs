@@ -206,7 +206,7 @@ namespace RegCsharp
             Pen p = new Pen(Color.Black, 1.0f);
 
             g.DrawRectangle(p, rectangle);
-            g.DrawString(blockNumber.ToString(), new Font("Arial", 10), Brushes.Black,
+            using (Font font = new Font("Arial", 10)) g.DrawString(blockNumber.ToString(), font, Brushes.Black,
                                         StartPoint.X + 20, StartPoint.Y + 24 + 5);
             p.Dispose();            
         }

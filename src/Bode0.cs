@@ -128,6 +128,10 @@ namespace RegCsharp
             {
                 MessageBox.Show(d.Message, "RegC#", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            catch (OverflowException o)
+            {
+                MessageBox.Show(o.Message, "RegC#", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             // Output must be a block number from 1 to BlocksList.Count; otherwise it is reset to
             // the last block and the dialog stays open.
             if ((this.ausg > this.drawArea.BlocksList.Count) | (this.ausg <= 0))

@@ -121,6 +121,8 @@ namespace RegCsharp
                 regaus.abarbeiten();
                 ReglerText.Clear();
                 regaus.daten_regler(ReglerText, ref line);
+                // The data are shown, also where they were shown before a redesign.
+                showinfo = false;
                 ReglerDaten();
                 click++;
             }
@@ -670,6 +672,8 @@ namespace RegCsharp
             Rectangle bodePlot = new Rectangle(ev.MarginBounds.X, margin.Bottom,
             BodePlot.Size.Width,BodePlot.Size.Height);
             BodePlot.Printing.PrintPaint(ev.Graphics,bodePlot);
+            printfont.Dispose();
+            Sformat.Dispose();
         }
         private void saveImageAs_Click(object sender, EventArgs e)
         {
@@ -703,10 +707,8 @@ namespace RegCsharp
                 if (bda.ShowDialog() == DialogResult.OK)
                 {
                     string gf = saciid.FileName;
-                    // The last four characters of the chosen name are cut off to drop a
-                    // three-letter extension with its dot, so "plot.bdf" becomes "plot". A name
-                    // without such an extension loses real characters instead.
-                    gf = gf.Substring(0,gf.Length -4);
+                    // The extension of the chosen name is dropped, so "plot.bdf" becomes "plot".
+                    gf = Path.ChangeExtension(gf, null);
                     // One file (.bdf) holds frequency, magnitude and phase per row. Two files hold
                     // frequency and magnitude (.gpf) and frequency and phase (.gpp).
                     if (bda.singlefile) SaveInSingleFile(gf + ".bdf");

@@ -42,11 +42,10 @@ namespace RegCsharp
             int i = 0;
 
             dsep = sep.ToString();
-            // Leading separators are skipped, so a line made only of separators would run past its
-            // end.
+            // Leading separators are skipped; a line made only of separators has no field.
             if (txt.Length > 2)
             {
-                while (txt.Substring(i, 1) == dsep) i++;
+                while (i < txt.Length && txt.Substring(i, 1) == dsep) i++;
                 start = i;
                 p = i + 1;
                 // For "1  2 3" with sep ' ' the fields become "1", "2" and "3"; repeated
@@ -211,7 +210,8 @@ namespace RegCsharp
         }
         /// <summary>
         /// Reads magnitude in dB from column 1 and phase in degrees from column 2 and plots their
-        /// complex point; selectedCurve is only used in the column count check.
+        /// complex point; selectedCurve is only used in the column count check, which also asks
+        /// for both columns.
         /// </summary>
         public int ConvertTB2ChartAddPolar(ref Chart2D Chart2d, TextBox TB, ref CHMinMax chmm, LoadOpt LO)
         {
@@ -244,7 +244,7 @@ namespace RegCsharp
                 {
                     chmm.progress = i;
                     nberrors = Str2NString(txt[i + starting], ref val, LO.separator);
-                    if (plotcurve > nberrors - 1) return 1;
+                    if (plotcurve > nberrors - 1 || nberrors < 3) return 1;
                     ConvertToDouble(val[1], ref xi);
                     ConvertToDouble(val[2], ref yi);
                     yi = yi * Math.PI / 180;
@@ -265,7 +265,7 @@ namespace RegCsharp
 
         /// <summary>
         /// Replaces all chart content with one curve. Unlike the Add variants, only one trailing
-        /// short line is dropped and short lines are not checked.
+        /// short line is dropped, and a line without the selected column is skipped.
         /// </summary>
         public int ConvertTB2Chart(ref Chart2D Chart2d, TextBox TB, LoadOpt LO)
         {
@@ -293,6 +293,7 @@ namespace RegCsharp
                 for (i = 0; i < numoflines; i++)
                 {
                     nberrors = Str2NString(txt[i + starting], ref val, LO.separator);
+                    if (plotcurve > nberrors - 1) continue;
                     ConvertToDouble(val[0], ref xi);
                     xi = xi - offx;
                     // Here and in the array variant only positive x values are scaled by 2*pi.
@@ -345,10 +346,10 @@ namespace RegCsharp
                 for (i = 0; i < nb; i++)
                 {
                     chmm.progress = i;
-                    xi = data[i, 0];
+                    xi = data[i + starting, 0];
                     xi = xi - offx;
                     if (LO.XaxisLog && xi > 0) xi = 2 * Math.PI * xi;
-                    yi = data[i, 1];
+                    yi = data[i + starting, 1];
                     yi = fact * (yi - off);
                     if (LO.phasewrap == "90")
                     {
@@ -407,7 +408,7 @@ namespace RegCsharp
                     T1 = KTpar[1];
                     T2 = KTpar[2];
                     // Ordering T1 >= T2 makes g1 the faster pole; T1 == T2 divides by zero when K
-                    // is formed.
+                    // is formed, so model 3 treats that case on its own.
                     if (T1 < T2)
                     {
                         swap = T2;
@@ -439,8 +440,8 @@ namespace RegCsharp
                     T1 = KTpar[1];
                     T2 = KTpar[2];
                     dp = KTpar[3];
-                    // Here KTpar[1] is used as damping: below 1 the poles are complex, otherwise
-                    // the model is split into two first-order lags.
+                    // Here KTpar[1] is used as damping: below 1 the poles are complex, at 1 they
+                    // are a double pole, otherwise the model is split into two first-order lags.
                     if (T1 < 1)
                     {	// unterdaempfter Fall
                         a2 = Math.Exp(-T1 * dp * T2);
@@ -452,6 +453,15 @@ namespace RegCsharp
                         teta[2] = a2 * a2;
                         teta[4] = KTpar[0] * (1 - a2 * (ag3 + ag4));
                         teta[5] = KTpar[0] * a2 * (a2 - ag3 + ag4);
+                        teta[3] = 0;
+                    }
+                    else if (T1 == 1)
+                    {	// aperiodischer Grenzfall
+                        g = Math.Exp(-T2 * dp);
+                        teta[1] = -2 * g;
+                        teta[2] = g * g;
+                        teta[4] = KTpar[0] * (1 - g - T2 * dp * g);
+                        teta[5] = KTpar[0] * (g * g - g + T2 * dp * g);
                         teta[3] = 0;
                     }
                     else

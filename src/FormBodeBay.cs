@@ -144,7 +144,7 @@ namespace RegCsharp
         {
             // Fixing the current curve moves the write slot forward, so the next draw no longer
             // clears it. The cap of 9 matches the 10 IsY2 entries and the 10 curve colours. At the
-            // cap, the next draw reuses slot 9.
+            // cap, the next draw reuses slot 9, or slots 8 and 9 for magnitude and phase.
             storedCurveNb++;
             if (storedCurveNb > 9) storedCurveNb = 9;  
         }
@@ -213,6 +213,7 @@ myfile.Close();
                 }
             }
             //..............................
+            if (rBBetragPhase.Checked && storedCurveNb > 8) { chart2D1.clearLast(); storedCurveNb = 8; }
 
             if (!rBPolarPlot.Checked)
             {
@@ -253,6 +254,7 @@ myfile.Close();
                 for (int i = 0; i <= storedCurveNb; i++) if (chart2D1.IsY2[i]) doublescale = true;
                 if (doublescale)
                 {
+                    chart2D1.Y2Enabled = System.Windows.Forms.DataVisualization.Charting.AxisEnabled.True;
                     chart2D1.autoscaleY2();
                     chart2D1.Fix_YwithY2();
                 }
@@ -265,6 +267,7 @@ myfile.Close();
                 chart2D1.CurveNames[storedCurveNb] = frmLO.LO1.legend;
                 
                 chart2D1.setY2(storedCurveNb, false);
+                lastnbofdrawcurves2 = false;
                 chart2D1.XLOG = false;
                 // The polar plot uses only the primary axes, so Y2 is switched off.
                 chart2D1.Y2Enabled = System.Windows.Forms.DataVisualization.Charting.AxisEnabled.False;
@@ -413,6 +416,7 @@ myfile.Close();
                     storedCurveNb--;
                 }
             }
+            if (rBBetragPhase.Checked && storedCurveNb > 8) { chart2D1.clearLast(); storedCurveNb = 8; }
 
 
             if (!rBPolarPlot.Checked) //Bode Diagramm
@@ -458,6 +462,7 @@ myfile.Close();
                 for (int i = 0; i <= storedCurveNb; i++) if (chart2D1.IsY2[i]) doublescale = true;
                 if (doublescale)
                 {
+                    chart2D1.Y2Enabled = System.Windows.Forms.DataVisualization.Charting.AxisEnabled.True;
                     chart2D1.autoscaleY2();
                     chart2D1.Fix_YwithY2();
                 }
@@ -475,6 +480,7 @@ myfile.Close();
                 }
                 chart2D1.CurveNames[storedCurveNb] = dataGridViewRAM.Rows[e.RowIndex].Cells[0].Value.ToString();
                 chart2D1.setY2(storedCurveNb, false);
+                lastnbofdrawcurves2 = false;
                 chart2D1.XLOG = false;
                 chart2D1.Y2Enabled = System.Windows.Forms.DataVisualization.Charting.AxisEnabled.False;
                 chart2D1.updateNames();
@@ -544,6 +550,8 @@ myfile.Close();
                     storedCurveNb--;
                 }
             }
+            // At the cap a magnitude-and-phase draw takes the last two slots.
+            if (rBBetragPhase.Checked && storedCurveNb > 8) { chart2D1.clearLast(); storedCurveNb = 8; }
 
             // The plot is drawn only when a calculation has produced frequency-response points.
             if (Regalt.Pfrequenzgang[0].frequenzgang.GetLength(0) > 0)

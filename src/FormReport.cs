@@ -128,7 +128,9 @@ namespace RegCsharp
 
         private void tsbHistory_Click(object sender, EventArgs e)
         {
-            // The relative path resolves against the process working directory.
+            // The relative path resolves against the process working directory; without a history
+            // file there is nothing to add.
+            if (!File.Exists("history.txt")) return;
             var readArchiv = new StreamReader("history.txt", Encoding.Default);// als Default codiert
             string strHeader = "";
             string strNL = "\r\n";

@@ -264,7 +264,7 @@ namespace RegCsharp
         public override void Draw(Graphics g)
         {
             base.Draw(g);
-            g.DrawString("Fkl", new Font("Arial", 10.0f), Brushes.Black, x + 1, y + 3);
+            using (Font font = new Font("Arial", 10.0f)) g.DrawString("Fkl", font, Brushes.Black, x + 1, y + 3);
         }
 
         public override void Move(int deltaX, int deltaY)

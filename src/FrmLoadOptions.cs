@@ -210,7 +210,7 @@ namespace RegCsharp
 				if (zeile.Length > 2)
 				{
 					//Ignore leading separators
-					while (zeile.Substring(pos,1) == sep)
+					while ((pos < zeile.Length - 1) && (zeile.Substring(pos,1) == sep))
 						pos ++;
 					// Count the separators that are single within the line
 					c = pos+1;
@@ -245,9 +245,8 @@ namespace RegCsharp
 				// This handler is also wired to the form's Shown event, so the file dialog opens
 				// as soon as the dialog appears.
 				StreamReader sr = new StreamReader(openFileDialog1.OpenFile());
-				// The reader is not closed here, so the file handle stays open until the reader is
-				// finalized.
 				textBox1.Text = sr.ReadToEnd();
+				sr.Close();
 				labelNbofPoint.Text= Nbofpoints + textBox1.Lines.Length.ToString();
 				numericUpDownNbCvs.Focus();
 				checkseps();
@@ -296,7 +295,8 @@ namespace RegCsharp
 			int length =0;
 
 			// The spinner range follows the current text, so an edited text box limits which line
-			// can be analysed. When the text has no lines the Maximum becomes -1.
+			// can be analysed. A text without lines has nothing to analyse.
+			if (textBox1.Lines.Length == 0) return;
 			numericUpDown1.Maximum = textBox1.Lines.Length -1;
 			string zeile = textBox1.Lines[(int)numericUpDown1.Value];
 			length = dt.Str2NString(zeile,ref strA, getSeparator());

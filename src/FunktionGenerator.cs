@@ -7,6 +7,7 @@ namespace RegCsharp
     {
         private readonly Generator_Block genBlock;
         private readonly DataTools dt = new DataTools();
+        private bool translated;
 
         public FunktionGenerator(Generator_Block genBlock)
         {
@@ -29,9 +30,11 @@ namespace RegCsharp
 
             int k = MainForm.spr;
             // Only the displayed texts are replaced. Selection compares against Items[i], so the
-            // index order must stay the same.
-            if (k == 1)
+            // index order must stay the same. Replacing the selected item raises
+            // SelectedIndexChanged, which comes back here, so the texts are replaced once.
+            if (k == 1 && !translated)
             {
+                translated = true;
                 comboBox1.Items[0] = "sinus";
                 comboBox1.Items[1] = "cosinus";
                 comboBox1.Items[2] = "square wave";

@@ -48,7 +48,7 @@ namespace RegCsharp
         {
             base.Draw(g);
             // The label is placed relative to the block rectangle, so it follows Move and resize.
-            g.DrawString("Gen", new Font("Arial", 13.0f), Brushes.Black, rectangle.X + 5, rectangle.Y + 3);
+            using (Font font = new Font("Arial", 13.0f)) g.DrawString("Gen", font, Brushes.Black, rectangle.X + 5, rectangle.Y + 3);
         }
 
         public override void Move(int deltaX, int deltaY)

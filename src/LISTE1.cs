@@ -460,9 +460,9 @@ public class LISTE1:System.Windows.Forms.Form
 						// non-number in row 0 gives order -1.
 						for (; i < dataGridView1.RowCount; i++)
 						{
-							// A cell left empty by the user has a null Value and ToString throws
-							// here.
-							if (dt.ConvertToDouble(dataGridView1.Rows[i].Cells[1].Value.ToString(), ref w))
+							// A cell left empty by the user has a null Value, which ends the
+							// column like a non-number.
+							if (dt.ConvertToDouble(Convert.ToString(dataGridView1.Rows[i].Cells[1].Value), ref w))
 								pb.b[i] = w;
 							else
 								break;
@@ -472,7 +472,7 @@ public class LISTE1:System.Windows.Forms.Form
 						
 						for (; i < dataGridView1.RowCount; i++)
 						{
-							if (dt.ConvertToDouble(dataGridView1.Rows[i].Cells[2].Value.ToString(), ref w))
+							if (dt.ConvertToDouble(Convert.ToString(dataGridView1.Rows[i].Cells[2].Value), ref w))
 							{
 								pb.a[i] = w;
 							}
@@ -486,7 +486,7 @@ public class LISTE1:System.Windows.Forms.Form
 							// For z-polynomials the zeroth denominator term divides the recursion,
 							// so a value below 1E-20 or an unparsable one is only warned about;
 							// the close still goes ahead.
-							if (!dt.ConvertToDouble(dataGridView1.Rows[0].Cells[1].Value.ToString(), ref w) || (w < 1E-20d))
+							if (!dt.ConvertToDouble(Convert.ToString(dataGridView1.Rows[0].Cells[1].Value), ref w) || (w < 1E-20d))
 								MessageBox.Show(error1, "Error", MessageBoxButtons.OK);
 						}
 						else
@@ -559,6 +559,7 @@ public class LISTE1:System.Windows.Forms.Form
 				{
 					fileContent.Add(fileReader.ReadLine());
 				}
+				fileReader.Close();
 
 				if (bloc.art == 17)
 				{
@@ -645,15 +646,12 @@ public class LISTE1:System.Windows.Forms.Form
 					pb.delay = Convert.ToInt32(fileContent[i + 3]);
 					nudDelay.Value = pb.delay;
 				}
-
-				// Reached only without exceptions; a failing parse leaves the reader open.
-				fileReader.Close();
 			}
 		}
 
 		/// <summary>
-		/// Saves the block's stored coefficients, not the unsaved grid, so edits made since opening
-		/// are written only after the dialog has closed once.
+		/// Saves the coefficients shown in the grid, each column down to its first cell that does
+		/// not parse, as the close takes them over.
 		/// </summary>
 		void butSaveUfk_Click(Object sender, EventArgs e)
 		{
@@ -662,6 +660,10 @@ public class LISTE1:System.Windows.Forms.Form
 			int i;
 			Polynom_Block pb = bloc as Polynom_Block;
 			fileContent = new List<string>();
+			List<double> a = new List<double>(), b = new List<double>();
+			double w = 0;
+			for (i = 0; i < dataGridView1.RowCount && dt.ConvertToDouble(Convert.ToString(dataGridView1.Rows[i].Cells[2].Value), ref w); i++) a.Add(w);
+			for (i = 0; i < dataGridView1.RowCount && dt.ConvertToDouble(Convert.ToString(dataGridView1.Rows[i].Cells[1].Value), ref w); i++) b.Add(w);
 
 			if (bloc.art == 17)
 			{
@@ -679,18 +681,18 @@ public class LISTE1:System.Windows.Forms.Form
 				if (bloc.art == 17)
 				{
 					fileContent.Add("! Ufk from RegCsarp");
-					fileContent.Add(System.Convert.ToString(pb.nz));
-					fileContent.Add(System.Convert.ToString(pb.nn));
+					fileContent.Add(System.Convert.ToString(a.Count - 1));
+					fileContent.Add(System.Convert.ToString(b.Count - 1));
 					
 					i = 0;
 					
-					for (; i <= pb.nz; i++)
-						fileContent.Add(String.Format("{0:e}", System.Convert.ToString(pb.a[i])));
+					for (; i < a.Count; i++)
+						fileContent.Add(String.Format("{0:e}", System.Convert.ToString(a[i])));
 					
 					i = 0;
 					
-					for (; i <= pb.nn; i++)
-						fileContent.Add(String.Format("{0:e}", System.Convert.ToString(pb.b[i])));
+					for (; i < b.Count; i++)
+						fileContent.Add(String.Format("{0:e}", System.Convert.ToString(b[i])));
 					
 					// A trailing "0" line ends the UFK file; the loader never reads it.
 					fileContent.Add("0");
@@ -718,12 +720,14 @@ public class LISTE1:System.Windows.Forms.Form
 				if (bloc.art == 18)
 				{
 					fileContent.Add("! F(z) from RegCsarp");
-					fileContent.Add(System.Convert.ToString(pb.nn));
+					// One order for both columns: the shorter one is filled with zeros.
+					int n = Math.Max(a.Count, b.Count) - 1;
+					fileContent.Add(System.Convert.ToString(n));
 					
 					i = 0;
 
-					for (; i <= pb.nn; i++)
-						fileContent.Add(System.Convert.ToString(pb.b[i]) + " " + System.Convert.ToString(pb.a[i]));
+					for (; i <= n; i++)
+						fileContent.Add(System.Convert.ToString(i < b.Count ? b[i] : 0) + " " + System.Convert.ToString(i < a.Count ? a[i] : 0));
 					
 					fileContent.Add(bloc.t.ToString());
 					fileContent.Add(pb.delay.ToString());

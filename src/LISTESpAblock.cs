@@ -160,6 +160,8 @@ namespace RegCsharp
                 a = chart2D1.getPoint(0, 511);  //ZeitfuchsKurve
                 pmblo.t = a[0];
 
+                // The raw curve gets its own array: with smoothing on, Zeitfu is KurveGlatt.
+                pmblo.Zeitfu = new double[512];
                 for (int i = 0; i < 512; i++)
                 {
                     a = chart2D1.getPoint(0, i);
@@ -518,7 +520,8 @@ namespace RegCsharp
         {
             if ((RB_Glatt_akt.Checked))
             {
-                nUDFilterpoints.Value = 2;
+                // A width chosen by the user stays; switching smoothing on starts with 2.
+                if (nUDFilterpoints.Value <= 0) nUDFilterpoints.Value = 2;
                 pmblo.Zeitfu = pmblo.KurveGlatt;
                 chart2D1.clearAll();
                 displayGlatt();
@@ -611,6 +614,7 @@ namespace RegCsharp
                     if (RB_Glatt_Deak.Checked)
                         RB_Glatt_akt.Checked = true;
                     invfou();
+                    createBetPha();
                 }
                 if (!RB_Zeit.Checked) RB_Zeit.Checked = true;
                 chart2D1.clearAll();

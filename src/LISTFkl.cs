@@ -111,7 +111,8 @@ namespace RegCsharp
                 lbl_Dateipfad.Text = pfblo.Filename;
                 // Restores a block that was already evaluated: t > 0 is taken to mean a transform
                 // has run, so the stored 512 time samples and 256 Bode points are copied into the
-                // plot buffers.
+                // plot buffers, the frequencies in Hz as after a load.
+                LOFKL.XaxisLog = true;
                 for (int j = 0; j < 512; j++)
                 {
                     spa.sprungantwort[j, 1] = pfblo.ZeitfuNPnichtKorr[j];
@@ -121,9 +122,9 @@ namespace RegCsharp
                     if (j < 256)
                     {
                         bodebet.sprungantwort[j, 1] = pfblo.FreqCom[j + 1].re;
-                        bodebet.sprungantwort[j, 0] = pfblo.Omegab[j + 1];
+                        bodebet.sprungantwort[j, 0] = pfblo.Omegab[j + 1] / (2 * Math.PI);
                         bodephas.sprungantwort[j, 1] = pfblo.FreqCom[j + 1].im;
-                        bodephas.sprungantwort[j, 0] = pfblo.Omegab[j + 1];
+                        bodephas.sprungantwort[j, 0] = pfblo.Omegab[j + 1] / (2 * Math.PI);
                     }
                 }
                 // Compares references; this is true when Zeitfu was last set to the corrected
@@ -647,9 +648,10 @@ namespace RegCsharp
         private void NP_Korrektur()
         {
             // The gain is reduced by the first sample, matching the shift applied to every point.
-            // Zeitfu[0] is read before any element is changed, so the offset stays constant
-            // through the loop.
+            // The corrected curve gets a new array: Zeitfu may still be the corrected array of the
+            // last load, and Zeitfu[0] must stay the same through the loop.
             pfblo.KKorr = pfblo.k - pfblo.Zeitfu[0];
+            pfblo.ZeitfuNPKorr = new double[512];
             for (int i = 0; i < 512; i++)
             {
                pfblo.ZeitfuNPKorr[i]= pfblo.Zeitfu[i] - pfblo.Zeitfu[0];

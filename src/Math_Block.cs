@@ -42,7 +42,7 @@ namespace RegCsharp
         public override void Draw(Graphics g)
         {
             base.Draw(g);
-            g.DrawString(Functions[fu - 1], new Font("Arial", 9.0f), Brushes.Black, rectangle.X + 2, rectangle.Y + 4);
+            using (Font font = new Font("Arial", 9.0f)) g.DrawString(Functions[fu - 1], font, Brushes.Black, rectangle.X + 2, rectangle.Y + 4);
         }
     }
 }

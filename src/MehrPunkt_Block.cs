@@ -92,7 +92,7 @@ namespace RegCsharp
         public override void Draw(Graphics g)
         {
             base.Draw(g);
-            g.DrawString("MPkt", new Font("Arial", 10), Brushes.Black, (float)(x + 1), (float)(y + 3));
+            using (Font font = new Font("Arial", 10)) g.DrawString("MPkt", font, Brushes.Black, (float)(x + 1), (float)(y + 3));
 
         }
 

@@ -157,7 +157,7 @@ namespace RegCsharp
                     {
                         if (!dt.ConvertToDouble(Edit2a.Text, ref num)) throw new FormatException();
                         regaus.BlocksList[regaus.rn - 1].t2 = num;
-                        regaus.drawArea.St_startValues[regaus.rn - 1] = num;
+                        regaus.drawArea.Tvstart[regaus.rn - 1] = num;
                     }
                     catch (FormatException ex)
                     {
@@ -165,8 +165,7 @@ namespace RegCsharp
                     }
                 }
 
-                // For art 14 this write to St_startValues comes after the one in the alt branch,
-                // so it overwrites any value written there.
+                // For art 14 the d start value goes to St_startValues.
                 if (regaus.BlocksList[regaus.rn - 1].art == 14)
                 {
                     try

@@ -251,7 +251,7 @@ namespace RegCsharp
         public override void Draw(Graphics g)
         {
             base.Draw(g);
-            g.DrawString("Sp_A", new Font("Arial", 10), Brushes.Black, (float)(x + 1), (float)(y + 3));
+            using (Font font = new Font("Arial", 10)) g.DrawString("Sp_A", font, Brushes.Black, (float)(x + 1), (float)(y + 3));
         }
 
         public override void Move(int deltaX, int deltaY)

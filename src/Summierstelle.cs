@@ -185,9 +185,11 @@ namespace RegCsharp
         /// </summary>
         public override void Move(int deltaX, int deltaY)
         {
-            // Only rect is moved, so auspoint keeps its old value after a move.
+            // The output point moves with the rectangle.
             rect.X += deltaX;
             rect.Y += deltaY;
+            auspoint.X += deltaX;
+            auspoint.Y += deltaY;
         }
 
         /// <summary>

@@ -941,13 +941,12 @@ namespace RegCsharp
 
                         case 2:
                         case 4:
-                            // Deletes the last entry of both lists, the line just drawn; further
-                            // blocks in the loop still test the deleted line.
+                            // Deletes the last entry of both lists, the line just drawn, and ends
+                            // the check, so no further block deletes another entry.
                             drawArea.WirkungsList.Delete(drawArea.WirkungsList.Count - 1);
                             drawArea.ShapesList.Delete(drawArea.ShapesList.Count - 1);
                             System.Windows.Forms.MessageBox.Show("Invalid position, this branch will be deleted", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
-                            returnValue = false;
-                            break;
+                            return false;
 
                     }
                 }
@@ -973,8 +972,7 @@ namespace RegCsharp
                             drawArea.WirkungsList.Delete(drawArea.WirkungsList.Count - 1);
                             drawArea.ShapesList.Delete(drawArea.ShapesList.Count - 1);
                             System.Windows.Forms.MessageBox.Show("Invalid position, this branch will be deleted", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
-                            returnValue = false;
-                            break;
+                            return false;
 
                     }
                 }

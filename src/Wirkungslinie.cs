@@ -112,7 +112,7 @@ namespace RegCsharp
                 g.DrawLine(new Pen(Color.Black, 2), mx - 4, my, mx + 4, my);
             }
             if (_knr > 0)
-                g.DrawString(_knr.ToString(), new Font("Arial", 8), Brushes.Blue, startPoint.X, startPoint.Y - 14);
+                using (Font font = new Font("Arial", 8)) g.DrawString(_knr.ToString(), font, Brushes.Blue, startPoint.X, startPoint.Y - 14);
             pen.Dispose();
         }
 

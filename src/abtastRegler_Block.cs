@@ -72,7 +72,7 @@ namespace RegCsharp
 		public override void Draw(Graphics g)
 		{
 			base.Draw(g);
-			g.DrawString("aReg", new Font("Arial", 10), Brushes.Black, rectangle.X + 3, rectangle.Y + 3);
+			using (Font font = new Font("Arial", 10)) g.DrawString("aReg", font, Brushes.Black, rectangle.X + 3, rectangle.Y + 3);
 		}
 	}
 }

@@ -708,6 +708,7 @@ namespace RegCsharp
                         MathCustomBox box = new MathCustomBox(blk, spalt);
                         box.StartPosition = FormStartPosition.CenterParent;
                         box.ShowDialog(drawArea); 
+                        box.Dispose();
                         switch(blk.fu)
                         {
                             case 1:

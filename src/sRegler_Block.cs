@@ -115,9 +115,9 @@ namespace RegCsharp {
 
 			// Only arts 14 and 16 draw a label; any other value set through SetArt draws none.
 			if (_art==14)
-				g.DrawString("sReg", new Font("Arial", 10), Brushes.Black, x+3, y+3);
+				using (Font font = new Font("Arial", 10)) g.DrawString("sReg", font, Brushes.Black, x+3, y+3);
 			else if (_art==16)
-				g.DrawString("pReg", new Font("Arial", 10), Brushes.Black, x+3, y+3);
+				using (Font font = new Font("Arial", 10)) g.DrawString("pReg", font, Brushes.Black, x+3, y+3);
 		}
 		//---------------------------------------------------------------------------
 		public override void Move(int deltaX, int deltaY) {

@@ -47,6 +47,15 @@ namespace RegCsharp.Tests
         public void BodePlotOfOpenInputThroughPT1IsMinus3dBAndMinus45DegreesAtOmega1()
         {
             MainForm m = Chain();
+            // an input number beyond the 16-bit range gets a message, as a mistyped one does
+            List<string> seen = Ui.Dialogs(() => Ui.Menu(m, "bodeToolStripMenuItem"), f =>
+            {
+                if (!(f is Bode0)) return;
+                Ui.Text(f, "Edit2", "40000");
+                Ui.Press(f, "ok1");
+            });
+            Assert.Equal("MessageBoxForm", seen[1]);
+            Assert.Empty(m.drawArea1.Tbodedg);
             Bodepas b = Plot(m, "bodeToolStripMenuItem", "1", "71", "1");
             Chart2D c = b.chart2D1;
             Assert.Equal(71, m.drawArea1.WirkungsList[0].knr);
@@ -225,6 +234,101 @@ namespace RegCsharp.Tests
             });
             Assert.Equal(3, f.chart2D1.Counter);
             Assert.Equal(new[] { 2 * Math.PI, -3 }, f.chart2D1.getPoint(2, 0));
+            f.Close();
+            m.Dispose();
+        }
+
+        /// <summary>
+        /// Import button of the Bode calculator: the load dialog gets the text, or reads the file
+        /// through its own file dialog.
+        /// </summary>
+        private static void LoadCurve(FormBodeBay f, string text, string file = null)
+        {
+            Ui.Dialogs(() => Ui.Get<Button>(f, "butLoadCurve").PerformClick(), d =>
+            {
+                if (Ui.IsFileDialog(d))
+                {
+                    // the dialog form of a file dialog keeps its result from an earlier showing
+                    if (file != null) Ui.File(d, file);
+                    else Ui.Get<Button>(Ui.Get<CommonDialog>(d, "owner"), "cancelButton").PerformClick();
+                }
+                else if (d is frmLoadOptions)
+                    Ui.Later(d, () =>
+                    {
+                        if (text != null) ((frmLoadOptions)d).textBox1.Text = text;
+                        Ui.Get<ToolStripButton>(d, "toolStripButtonOK").PerformClick();
+                    });
+            });
+        }
+
+        [Fact]
+        public void BodeCalculatorUsesTheLastTwoSlotsForMagnitudeAndPhaseAtItsCap()
+        {
+            MainForm m = Chain();
+            FormBodeBay f = Calculator(m);
+            Button calc = Ui.Get<Button>(f, "butNewCalc"), fix = Ui.Get<Button>(f, "butStoreFix");
+            for (int i = 0; i < 8; i++) { fix.PerformClick(); calc.PerformClick(); }
+            fix.PerformClick();
+            Ui.Get<RadioButton>(f, "rBBetragPhase").Checked = true;
+            LoadCurve(f, "1 -3 -45\r\n10 -20 -84\r\n");
+            Assert.Equal(10, f.chart2D1.Counter);
+            Assert.True(f.chart2D1.IsY2[9]);
+            Assert.Equal(-3, f.chart2D1.getPoint(8, 0)[1]);
+            Ui.Get<RadioButton>(f, "rBBetrag").Checked = true;
+            calc.PerformClick();
+            fix.PerformClick();
+            Ui.Get<RadioButton>(f, "rBBetragPhase").Checked = true;
+            calc.PerformClick();
+            Assert.Equal(10, f.chart2D1.Counter);
+            Assert.Equal(-45, f.chart2D1.getPoint(9, 0)[1], 3);
+            Assert.StartsWith("Phase", f.chart2D1.CurveNames[9]);
+            f.Close();
+            m.Dispose();
+        }
+
+        [Fact]
+        public void BodeCalculatorRedrawsPolarCurvesAfterMagnitudeAndPhase()
+        {
+            MainForm m = Chain();
+            FormBodeBay f = Calculator(m);
+            RadioButton both = Ui.Get<RadioButton>(f, "rBBetragPhase"), polar = Ui.Get<RadioButton>(f, "rBPolarPlot");
+            both.PerformClick();
+            Ui.Get<Button>(f, "butNewCalc").PerformClick();
+            Ui.Get<Button>(f, "butStoCurve").PerformClick();
+            Ui.Dialogs(() => polar.PerformClick(), d => d.DialogResult = DialogResult.OK);
+            Assert.Equal(0, f.chart2D1.Counter);
+            // a polar file needs magnitude and phase: two columns draw nothing
+            LoadCurve(f, "1 -3\r\n10 -20\r\n");
+            Assert.Equal(0, f.chart2D1.Counter);
+            LoadCurve(f, "1 -3 -45\r\n10 -20 -84\r\n");
+            Ui.Get<Button>(f, "butDrawLoadedCurve").PerformClick();
+            Assert.Equal(1, f.chart2D1.Counter);
+            Assert.Equal(Math.Pow(10, -3.0 / 20) * Math.Cos(Math.PI / 4), f.chart2D1.getPoint(0, 0)[0], 9);
+            // the same after a magnitude-and-phase draw with a curve from the RAM store
+            Ui.Dialogs(() => both.PerformClick(), d => d.DialogResult = DialogResult.OK);
+            Ui.Get<Button>(f, "butNewCalc").PerformClick();
+            Ui.Dialogs(() => polar.PerformClick(), d => d.DialogResult = DialogResult.OK);
+            DataGridView ram = Ui.Get<DataGridView>(f, "dataGridViewRAM");
+            for (int i = 0; i < 2; i++) Ui.Call(f, "dataGridViewRAM_CellClick", ram, new DataGridViewCellEventArgs(1, 0));
+            Assert.Equal(1, f.chart2D1.Counter);
+            Assert.Equal(0.5, f.chart2D1.getPoint(0, 0)[0], 4);
+            f.Close();
+            m.Dispose();
+        }
+
+        [Fact]
+        public void BodeCalculatorImportsAFileWithBlankLinesAtItsEnd()
+        {
+            MainForm m = Chain();
+            FormBodeBay f = Calculator(m);
+            string file = Path.Combine(Path.GetTempPath(), "import-test.bdf");
+            File.WriteAllText(file, "1 -3 -45\r\n10 -20 -84\r\n100 -40 -90\r\n   \r\n\r\n");
+            LoadCurve(f, null, file);
+            File.Delete(file);
+            // it takes the place of the computed curve, which was not fixed
+            Assert.Equal(1, f.chart2D1.Counter);
+            Assert.Equal(3, f.chart2D1.CurvePoints[0]);
+            Assert.Equal(new[] { 200 * Math.PI, -40 }, f.chart2D1.getPoint(0, 2));
             f.Close();
             m.Dispose();
         }

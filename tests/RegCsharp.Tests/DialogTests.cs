@@ -13,19 +13,20 @@ namespace RegCsharp.Tests
     {
         /// <summary>
         /// Places a block whose dialog opens frmLoadOptions from a tool button; the loader gets
-        /// the text of a file as if read through its file dialog. check sees the block's dialog
-        /// after the load.
+        /// the text of a file as if read through its file dialog, skipping its first lines if
+        /// asked. again opens the placed block's dialog once more, with a load only where there
+        /// are data. check sees the block's dialog after the load.
         /// </summary>
-        private static Block Load(DrawArea d, DrawArea.DrawBlockType tool, string data, bool hertz, Action<Form> check = null)
+        private static Block Load(DrawArea d, DrawArea.DrawBlockType tool, string data, bool hertz, Action<Form> check = null, int ignore = 0, bool again = false)
         {
-            Ui.Line(d, 0, 108, 96, 108);
-            d.ActiveButton = tool;
-            Ui.Dialogs(() => Ui.Click(d, 120, 108), f =>
+            if (!again) Ui.Line(d, 0, 108, 96, 108);
+            d.ActiveButton = again ? DrawArea.DrawBlockType.Pointer : tool;
+            Ui.Dialogs(() => { if (again) Ui.Mouse(d, "OnMouseDoubleClick", 120, 108, 2); else Ui.Click(d, 120, 108); }, f =>
             {
                 if (f is LISTFkl || f is LISTESpAblock)
                     Ui.Later(f, () =>
                     {
-                        Ui.Get<ToolStripButton>(f, "toolStripButton1").PerformClick();
+                        if (data != null) Ui.Get<ToolStripButton>(f, "toolStripButton1").PerformClick();
                         if (check != null) check(f);
                         f.Close();
                     });
@@ -35,6 +36,8 @@ namespace RegCsharp.Tests
                         frmLoadOptions lo = (frmLoadOptions)f;
                         lo.textBox1.Text = data;
                         lo.ChkOptLog.Checked = hertz;
+                        lo.chkIgnoreFirst.Checked = ignore > 0;
+                        lo.NUD_ignoreFirstLines.Value = ignore;
                         Ui.Get<ToolStripButton>(f, "toolStripButtonOK").PerformClick();
                     });
             });
@@ -45,7 +48,7 @@ namespace RegCsharp.Tests
         public void MeasuredFrequencyResponseGivesItsStepResponseAndBodePlot()
         {
             MainForm m = Ui.Start();
-            StringBuilder data = new StringBuilder();
+            StringBuilder data = new StringBuilder("f |F| phi\r\n");
             for (int i = 0; i < 256; i++)
             {
                 double f = 0.01 * Math.Pow(10, 4.0 * i / 255), w = 2 * Math.PI * f * 0.1;
@@ -57,7 +60,7 @@ namespace RegCsharp.Tests
                 Ui.Get<RadioButton>(f, "RB_Zeit").Checked = true;
                 Chart2D c = Ui.Get<Chart2D>(f, "chart2D1");
                 lastTime = c.getPoint(0, c.CurvePoints[0] - 1);
-            });
+            }, 1);
             // step response of the PT1 with T = 0.1 s over 512 points of b.t / 512
             for (int i = 16; i < 512; i += 16)
                 Assert.InRange(b.Zeitfu[i] - (1 - Math.Exp(-b.t / 512 * i / 0.1)), -0.03, 0.03);
@@ -68,6 +71,27 @@ namespace RegCsharp.Tests
             Assert.Equal(-3.01, bp.chart2D1.getPoint(0, 0)[1], 1);
             Assert.Equal(-45, bp.chart2D1.getPoint(1, 0)[1], 0);
             bp.Close();
+            // opened again, the dialog shows the frequency response over omega and saves it over f
+            double[] shown = null;
+            Sprungantwort saved = null;
+            Load(m.drawArea1, DrawArea.DrawBlockType.Fkl, null, true, f =>
+            {
+                shown = Ui.Get<Chart2D>(f, "chart2D1").getPoint(0, 0);
+                saved = Ui.Get<Sprungantwort>(f, "bodebet");
+            }, again: true);
+            Assert.Equal(2 * Math.PI * 0.01, shown[0], 9);
+            Assert.Equal(0.01, saved.sprungantwort[0, 0], 9);
+            // a second file loaded while the corrected step response is shown leaves the
+            // uncorrected one as it is: (1 + 0.05 p) / (1 + 0.1 p) starts at 0.5
+            data = new StringBuilder();
+            for (int i = 0; i < 256; i++)
+            {
+                double f = 0.01 * Math.Pow(10, 4.0 * i / 255), w = 2 * Math.PI * f;
+                data.AppendLine(string.Format(CultureInfo.InvariantCulture, "{0} {1} {2}", f, 10 * Math.Log10((1 + 0.0025 * w * w) / (1 + 0.01 * w * w)), (Math.Atan(0.05 * w) - Math.Atan(0.1 * w)) * 180 / Math.PI));
+            }
+            Load(m.drawArea1, DrawArea.DrawBlockType.Fkl, data.ToString(), true, f => Ui.Get<RadioButton>(f, "RB_nicht_korrigieren").Checked = true, again: true);
+            Assert.InRange(b.ZeitfuNPnichtKorr[0], 0.4, 0.6);
+            Assert.Equal(b.ZeitfuNPnichtKorr[100] - b.ZeitfuNPnichtKorr[0], b.ZeitfuNPKorr[100], 9);
             m.Dispose();
         }
 
@@ -75,7 +99,7 @@ namespace RegCsharp.Tests
         public void MeasuredStepResponseGivesItsFrequencyResponse()
         {
             MainForm m = Ui.Start();
-            StringBuilder data = new StringBuilder();
+            StringBuilder data = new StringBuilder("Sprungantwort\r\n");
             for (int i = 0; i < 512; i++)
                 data.AppendLine(string.Format(CultureInfo.InvariantCulture, "{0} {1}", 0.002 * i, 1 - Math.Exp(-0.02 * i)));
             Sprungantwort bet = null;
@@ -92,6 +116,25 @@ namespace RegCsharp.Tests
             Assert.Equal(-10 * Math.Log10(1 + w * w / 100), bp.chart2D1.getPoint(0, 96)[1], 0);
             Assert.InRange(bp.chart2D1.getPoint(1, 96)[1] + Math.Atan(w / 10) * 180 / Math.PI, -2, 2);
             bp.Close();
+            // a new smoothing width gives a new frequency response
+            double narrow = 0, wide = 0;
+            Load(m.drawArea1, DrawArea.DrawBlockType.Sprungantwort, null, false, f =>
+            {
+                NumericUpDown width = Ui.Get<NumericUpDown>(f, "nUDFilterpoints");
+                width.Value = 5;
+                narrow = Ui.Get<Sprungantwort>(f, "bet").sprungantwort[20, 1];
+                width.Value = 50;
+                wide = Ui.Get<Sprungantwort>(f, "bet").sprungantwort[20, 1];
+            }, again: true);
+            Assert.NotEqual(narrow, wide);
+            // a file loaded while smoothing is on keeps its raw curve apart from the smoothed one
+            data = new StringBuilder();
+            for (int i = 0; i < 512; i++)
+                data.AppendLine(string.Format(CultureInfo.InvariantCulture, "{0} {1}", 0.002 * i, i % 2));
+            Load(m.drawArea1, DrawArea.DrawBlockType.Sprungantwort, data.ToString(), false, f => Ui.Get<NumericUpDown>(f, "nUDFilterpoints").Value = 4, again: true);
+            double[] raw = Ui.Get<double[]>(b, "kurveRausch");
+            Assert.Equal(new[] { 0.0, 1, 0, 1 }, new[] { raw[0], raw[1], raw[2], raw[3] });
+            Assert.Equal(0.5, Ui.Get<double[]>(b, "kurveGlatt")[1]);
             m.Dispose();
         }
 
@@ -151,12 +194,18 @@ namespace RegCsharp.Tests
             DrawArea d = m.drawArea1;
             Ui.Line(d, 0, 108, 96, 108);
             d.ActiveButton = DrawArea.DrawBlockType.Polynom;
-            // F = 3 / (1 + 2p)
+            // F = 3 / (1 + 2p), saved as it is shown
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "poly-test.ufk");
+            System.IO.File.Delete(file);
             Ui.Dialogs(() => Ui.Click(d, 120, 108), f =>
             {
+                if (Ui.IsFileDialog(f)) { Ui.File(f, file); return; }
                 Grid(f, 1, 1, "2", 0, 2, "3");
+                Ui.Press(f, "butSaveUfk");
                 Ui.Press(f, "buttonOK");
             });
+            Assert.Equal(new[] { "! Ufk from RegCsarp", "0", "1", "3", "1", "2", "0" }, System.IO.File.ReadAllLines(file));
+            System.IO.File.Delete(file);
             Polynom_Block p = (Polynom_Block)d.BlocksList[0];
             Assert.Equal(new[] { 1, 0 }, new[] { p.nn, p.nz });
             Assert.Equal(new[] { 1.0, 2, 3 }, new[] { p.b[0], p.b[1], p.a[0] });
@@ -164,7 +213,32 @@ namespace RegCsharp.Tests
             Assert.Equal(20 * Math.Log10(3 / Math.Sqrt(2)), bp.chart2D1.getPoint(0, 0)[1], 3);
             Assert.Equal(-45, bp.chart2D1.getPoint(1, 0)[1], 3);
             bp.Close();
+            // a cleared cell ends its column like a non-number
+            d.ActiveButton = DrawArea.DrawBlockType.Pointer;
+            Ui.Dialogs(() => Ui.Mouse(d, "OnMouseDoubleClick", 120, 108, 2), f =>
+            {
+                Grid(f, 1, 1, null);
+                Ui.Press(f, "buttonOK");
+                // a dialog that could not close gets a table it can take
+                Ui.Later(f, () => { Grid(f, 1, 1, "xx"); Ui.Press(f, "buttonOK"); });
+            });
+            Assert.Equal(0, p.nn);
             m.Dispose();
+        }
+
+        [Fact]
+        public void CriticallyDampedModelHasTheCoefficientsOfItsNeighbours()
+        {
+            DataTools dt = new DataTools();
+            double[] critical = new double[6], under = new double[6], over = new double[6];
+            dt.kttoteta(3, new[] { 2, 1, 4, 0.1 }, ref critical);
+            dt.kttoteta(3, new[] { 2, 0.9999, 4, 0.1 }, ref under);
+            dt.kttoteta(3, new[] { 2, 1.0001, 4, 0.1 }, ref over);
+            for (int i = 1; i < 6; i++)
+            {
+                Assert.Equal(under[i], critical[i], 3);
+                Assert.Equal(over[i], critical[i], 3);
+            }
         }
 
         [Fact]
@@ -208,6 +282,21 @@ namespace RegCsharp.Tests
             Assert.Equal(18, p.art);
             Assert.Equal(new[] { 0.5, 0.5, 1, -0.2, 0.01 }, new[] { p.a[0], p.a[1], p.b[0], p.b[1], p.t });
             Assert.Equal(2, p.delay);
+            // saved with a numerator of higher order than the denominator
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "poly-test.fz");
+            System.IO.File.Delete(file);
+            d.ActiveButton = DrawArea.DrawBlockType.Pointer;
+            Ui.Dialogs(() => Ui.Mouse(d, "OnMouseDoubleClick", 120, 108, 2), f =>
+            {
+                if (Ui.IsFileDialog(f)) { Ui.File(f, file); return; }
+                Ui.Get<NumericUpDown>(f, "nudRows").Value = 3;
+                Grid(f, 1, 1, "xx", 2, 2, "0.25");
+                Ui.Press(f, "butSaveUfk");
+                Ui.Press(f, "buttonCancel");
+            });
+            string[] saved = System.IO.File.ReadAllLines(file);
+            System.IO.File.Delete(file);
+            Assert.Equal(new[] { "2", "1 0.5", "0 0.5", "0 0.25" }, new[] { saved[1], saved[2], saved[3], saved[4] });
             m.Dispose();
         }
 

@@ -1,4 +1,9 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Xunit;
 
@@ -79,8 +84,25 @@ namespace RegCsharp.Tests
             regalt r = new regalt { drawArea = d };
             r.loesung();
             Assert.Equal(-6.9897, r.Pfrequenzgang[0].frequenzgang[1].re, 3);
+            // a file that holds other kinds than the diagram's is refused before they are made
+            string other = Path.Combine(Path.GetTempPath(), "other-test.sfp");
+            using (FileStream s = File.Create(other)) new BinaryFormatter().Serialize(s, new ArrayList { new Other() });
+            List<string> seen = Ui.Dialogs(() => Ui.Menu(n, "oeffnenToolStripMenuItem"), f => { if (Ui.IsFileDialog(f)) Ui.File(f, other); });
+            File.Delete(other);
+            Assert.Equal("MessageBoxForm", seen[1]);
+            Assert.False(Other.Made);
+            Assert.Equal(2, d.BlocksList.Count);
             m.Dispose();
             n.Dispose();
+        }
+
+        [Serializable]
+        public class Other
+        {
+            public static bool Made;
+
+            [OnDeserialized]
+            private void Read(StreamingContext c) { Made = true; }
         }
 
         [Fact]
@@ -126,6 +148,14 @@ namespace RegCsharp.Tests
             Ui.Mouse(d, "OnMouseUp", 240, 228);
             Assert.Equal(0, p.HitTest(new System.Drawing.Point(236, 224)));
             Assert.Equal(240, Ui.Get<System.Drawing.Point>(p, "point2").X);
+            // the summing point's output moves with it
+            Summierstelle sum = d.SumList[0];
+            Ui.Click(d, 600, 400);
+            Ui.Mouse(d, "OnMouseDown", 48, 108);
+            Ui.Mouse(d, "OnMouseMove", 72, 132);
+            Ui.Mouse(d, "OnMouseUp", 72, 132);
+            Assert.Equal(new System.Drawing.Point(sum.GetHandle(1).X, sum.GetHandle(2).Y), sum.ausPoint);
+            Assert.NotEqual(new System.Drawing.Point(48, 108), sum.ausPoint);
             m.Dispose();
         }
 
@@ -143,6 +173,13 @@ namespace RegCsharp.Tests
             // starting at the end of a line makes a bend and is kept
             Ui.Line(d, 96, 108, 96, 180);
             Assert.Equal(2, d.WirkungsList.Count);
+            // a vertical line from one block into another is removed, and no other line
+            Ui.Place(d, DrawArea.DrawBlockType.P, 264, 108);
+            Ui.Place(d, DrawArea.DrawBlockType.P, 264, 180);
+            seen = Ui.Dialogs(() => Ui.Line(d, 264, 108, 264, 180), f => { });
+            Assert.Single(seen);
+            Assert.Equal(2, d.WirkungsList.Count);
+            Assert.Equal(4, d.ShapesList.Count);
             m.Dispose();
         }
     }

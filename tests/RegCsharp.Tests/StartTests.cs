@@ -15,6 +15,14 @@ namespace RegCsharp.Tests
             Assert.Same(m, m.drawArea1.Owner);
             Ui.Menu(m, "reportToolStripMenuItem");
             Assert.True(m.frmreport.Visible);
+            // History adds the history file of the working directory, where there is one
+            ToolStripButton history = Ui.Get<ToolStripButton>(m.frmreport, "tsbHistory");
+            history.PerformClick();
+            Assert.Equal("", m.frmreport.tBMainReport.Text);
+            File.WriteAllText("history.txt", "K = 2");
+            history.PerformClick();
+            File.Delete("history.txt");
+            Assert.Equal("K = 2\r\n", m.frmreport.tBMainReport.Text);
             m.frmreport.Hide();
             m.Dispose();
         }
