@@ -130,11 +130,11 @@ namespace RegCsharp.Tests
             // a file loaded while smoothing is on keeps its raw curve apart from the smoothed one
             data = new StringBuilder();
             for (int i = 0; i < 512; i++)
-                data.AppendLine(string.Format(CultureInfo.InvariantCulture, "{0} {1}", 0.002 * i, i % 2));
+                data.AppendLine(string.Format(CultureInfo.InvariantCulture, "{0} {1}", 0.002 * i, i < 4 ? i % 2 : 1));
             Load(m.drawArea1, DrawArea.DrawBlockType.Sprungantwort, data.ToString(), false, f => Ui.Get<NumericUpDown>(f, "nUDFilterpoints").Value = 4, again: true);
             double[] raw = Ui.Get<double[]>(b, "kurveRausch");
             Assert.Equal(new[] { 0.0, 1, 0, 1 }, new[] { raw[0], raw[1], raw[2], raw[3] });
-            Assert.Equal(0.5, Ui.Get<double[]>(b, "kurveGlatt")[1]);
+            Assert.Equal(0.75, Ui.Get<double[]>(b, "kurveGlatt")[1]);
             m.Dispose();
         }
 
