@@ -919,8 +919,6 @@ namespace RegCsharp
         /// </summary>
         private bool InteractWithBlocks(GraphicsList<Block> BlocksList, DrawArea drawArea)
         {
-            bool returnValue = true;
-
             foreach (Block mop in BlocksList)
                 if (mop.HitTest(wirkung.EndPoint) == 0)
                 {
@@ -976,7 +974,7 @@ namespace RegCsharp
 
                     }
                 }
-            return returnValue;
+            return true;
         }
 
 

@@ -223,15 +223,7 @@ namespace RegCsharp.Tests
             Assert.Equal(2, f.chart2D1.Counter);
             Assert.Equal(f.chart2D1.getPoint(0, 10)[1], f.chart2D1.getPoint(1, 10)[1]);
             Ui.Get<Button>(f, "butStoreFix").PerformClick();
-            Ui.Dialogs(() => Ui.Get<Button>(f, "butLoadCurve").PerformClick(), d =>
-            {
-                if (d is frmLoadOptions)
-                    Ui.Later(d, () =>
-                    {
-                        ((frmLoadOptions)d).textBox1.Text = "1 -3 -45\r\n10 -20 -84\r\n";
-                        Ui.Get<ToolStripButton>(d, "toolStripButtonOK").PerformClick();
-                    });
-            });
+            LoadCurve(f, "1 -3 -45\r\n10 -20 -84\r\n");
             Assert.Equal(3, f.chart2D1.Counter);
             Assert.Equal(new[] { 2 * Math.PI, -3 }, f.chart2D1.getPoint(2, 0));
             f.Close();
