@@ -31,12 +31,10 @@ namespace RegCsharp
 
         public ArrayList LoadFromFile()
         {
-            ArrayList arrayList;
             using (Stream stream = File.OpenRead(filename))
             {
-                arrayList = (ArrayList)formatter.Deserialize(stream);
+                return (ArrayList)formatter.Deserialize(stream);
             }
-            return arrayList;
         }
 
         /// <summary>

@@ -13,8 +13,6 @@ namespace RegCsharp
         }
 
 
-        GraphicsList<Block> BlocksList;
-
         public override void OnMouseDown(DrawArea drawArea, MouseEventArgs e)
         {
 
@@ -22,24 +20,22 @@ namespace RegCsharp
             // The pointer logic runs first so the click selects the block that is then converted.
             base.OnMouseDown(drawArea, e);
 
-            BlocksList = drawArea.BlocksList;
-
-            Block ConvertBr = null;
+            Block convertBlock = null;
 
             // If several blocks are selected, the last one in list order is converted.
-            foreach (Block m in BlocksList)
+            foreach (Block m in drawArea.BlocksList)
                 if (m.Selected)
-                    ConvertBr = m;
+                    convertBlock = m;
 
-            if (ConvertBr != null)
+            if (convertBlock != null)
             {
                 if (drawArea.parwahl)
                 {
                     // Serial/parallel conversion applies only to art 14 and 16; art 15 gets its
                     // own message.
-                    if (ConvertBr.art == 14 || ConvertBr.art == 16)
-                        drawArea.ConvertBetweenSerialAndParallel(ConvertBr);
-                    else if (ConvertBr.art == 15)
+                    if (convertBlock.art == 14 || convertBlock.art == 16)
+                        drawArea.ConvertBetweenSerialAndParallel(convertBlock);
+                    else if (convertBlock.art == 15)
                         System.Windows.Forms.MessageBox.Show(Text1.mystr(6, 5, MainForm.spr), "RegCsharp", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                     else
                         System.Windows.Forms.MessageBox.Show(Text1.mystr(6, 4, MainForm.spr), "RegCsharp", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
@@ -47,8 +43,8 @@ namespace RegCsharp
                 else if (drawArea.abtwahl)
                 {
                     // Discrete/continuous conversion accepts art 14, 15 and 16.
-                    if (ConvertBr.art == 14 || ConvertBr.art == 15 || ConvertBr.art == 16)
-                        drawArea.ConvertBetweenDiscreteAndContinuous(ConvertBr);
+                    if (convertBlock.art == 14 || convertBlock.art == 15 || convertBlock.art == 16)
+                        drawArea.ConvertBetweenDiscreteAndContinuous(convertBlock);
                     else
                         System.Windows.Forms.MessageBox.Show(Text1.mystr(6, 4, MainForm.spr), "RegCsharp", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                 }

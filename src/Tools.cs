@@ -55,7 +55,7 @@ namespace RegCsharp
             // so resizing works even where objects overlap.
             for (int i = 0; i < count; i++)
             {
-                Shapes mod = drawArea.ShapesList.GetSelectedObject(i) as Shapes;
+                Shapes mod = drawArea.ShapesList.GetSelectedObject(i);
                 // HitTest returns a positive handle number for a handle, 0 for the body and a
                 // negative value for a miss, going by how the results are compared here.
                 int nHandle = mod.HitTest(mousePoint);
@@ -89,7 +89,7 @@ namespace RegCsharp
 
                     // The first object in list order whose body is hit wins, so list order decides
                     // which of several overlapping objects is picked.
-                    if ((drawArea.ShapesList[i]).HitTest(mousePoint) == 0)
+                    if (drawArea.ShapesList[i].HitTest(mousePoint) == 0)
                     {
 
                         objFound = drawArea.ShapesList[i];
@@ -103,10 +103,10 @@ namespace RegCsharp
                     // Without Ctrl, clicking an unselected object replaces the selection; clicking
                     // one that is already selected keeps the group so it can be moved together.
                     if ((Control.ModifierKeys & Keys.Control) == 0)
-                        if ((objFound as Shapes).Selected == false)
+                        if (objFound.Selected == false)
                             drawArea.ShapesList.UnselectAll();
 
-                    (objFound as Shapes).Selected = true;
+                    objFound.Selected = true;
                     drawArea.Cursor = Cursors.SizeAll;
                 }
             }
@@ -137,10 +137,8 @@ namespace RegCsharp
 
             // Snap to the 24 by 12 grid, e.g. X 37 becomes 24 and Y 19 becomes 24, so the first
             // move delta is measured from a grid point.
-            int um = 24 * (int)Math.Round((double)e.X / 24);
-            int vn = 12 * (int)Math.Round((double)e.Y / 12);
-            movePoint.X = um;
-            movePoint.Y = vn;
+            movePoint.X = 24 * (int)Math.Round((double)e.X / 24);
+            movePoint.Y = 12 * (int)Math.Round((double)e.Y / 12);
         }
 
 
@@ -158,10 +156,10 @@ namespace RegCsharp
                 {
                     // With no button pressed the cursor only previews what a press would do; the
                     // first handle found sets its shape.
-                    int nHandle = (drawArea.ShapesList[i]).HitTest(mousePoint);
+                    int nHandle = drawArea.ShapesList[i].HitTest(mousePoint);
                     if (nHandle > 0)
                     {
-                        cursor = (drawArea.ShapesList[i]).GetHandleCursor(nHandle);
+                        cursor = drawArea.ShapesList[i].GetHandleCursor(nHandle);
                         break;
                     }
                 }
@@ -201,7 +199,7 @@ namespace RegCsharp
 
                     for (int i = 0; i < count; i++)
                     {
-                        (drawArea.ShapesList.GetSelectedObject(i) as Shapes).Move(deltax, deltay);
+                        drawArea.ShapesList.GetSelectedObject(i).Move(deltax, deltay);
                     }
                     drawArea.Cursor = Cursors.SizeAll;
                     drawArea.Refresh();
@@ -402,7 +400,7 @@ namespace RegCsharp
             int count = drawArea.WirkungsList.Count;
             // No break: every overlapping line at the point is toggled, not just the first.
             for (int i = 0; i < count; i++)
-                if ((drawArea.WirkungsList[i]).HitTest(mousePoint) == 0)
+                if (drawArea.WirkungsList[i].HitTest(mousePoint) == 0)
                 {
 
                     Wirkungslinie w = drawArea.WirkungsList[i];
@@ -553,11 +551,7 @@ namespace RegCsharp
 
         public override void OnMouseUp(DrawArea drawArea, MouseEventArgs e)
         {
-            // The flag is forwarded as is; both branches differ only in that argument.
-            if (abtastpoly)
-                polynom = new Polynom_Block(u, v, true);
-            else
-                polynom = new Polynom_Block(u, v, false);
+            polynom = new Polynom_Block(u, v, abtastpoly);
 
             AddNewObject(drawArea, polynom);
             drawArea.OpenPropertiesDiaglog(e, polynom);
@@ -919,8 +913,8 @@ namespace RegCsharp
         /// </summary>
         private bool InteractWithBlocks(GraphicsList<Block> BlocksList, DrawArea drawArea)
         {
-            foreach (Block mop in BlocksList)
-                if (mop.HitTest(wirkung.EndPoint) == 0)
+            foreach (Block block in BlocksList)
+                if (block.HitTest(wirkung.EndPoint) == 0)
                 {
 
 
@@ -929,12 +923,12 @@ namespace RegCsharp
                     switch (wirkung.ri)
                     {
                         case 1:
-                            wirkung.EndPointX = mop.StartPoint.X;
+                            wirkung.EndPointX = block.StartPoint.X;
                             break;
 
 
                         case 3:
-                            wirkung.EndPointX = mop.EndPoint.X;
+                            wirkung.EndPointX = block.EndPoint.X;
                             break;
 
                         case 2:
@@ -948,7 +942,7 @@ namespace RegCsharp
 
                     }
                 }
-                else if (mop.HitTest(wirkung.StartPoint) == 0)
+                else if (block.HitTest(wirkung.StartPoint) == 0)
                 {
 
                     switch (wirkung.ri)
@@ -956,12 +950,12 @@ namespace RegCsharp
                         case 1:
                             // The start mirrors the end case: ri 1 takes the block's EndPoint X
                             // and ri 3 its StartPoint X.
-                            wirkung.StartPointX = mop.EndPoint.X;
+                            wirkung.StartPointX = block.EndPoint.X;
                             break;
 
 
                         case 3:
-                            wirkung.StartPointX = mop.StartPoint.X;
+                            wirkung.StartPointX = block.StartPoint.X;
                             break;
 
 
