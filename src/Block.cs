@@ -378,7 +378,6 @@ namespace RegCsharp
         public int pruefen(GraphicsList<Wirkungslinie> wirkungsList)
         {
             int e = 0; int aus = 0; int a = 0;
-            int errornr = 0;
             _recht = false;
             // _recht and _link are reset on every call and are not serialized, so they only hold
             // valid values after pruefen has run against the current line list.
@@ -591,7 +590,6 @@ namespace RegCsharp
                     _t2 = 1e+12;
                     _grenze = 1.0e+30;
                     _dd = true;
-                    _grenze = 1.0e+30;
                     _windup = false;                    
                     break;
 

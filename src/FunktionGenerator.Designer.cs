@@ -23,8 +23,8 @@ namespace RegCsharp
             this.Edit1 = new System.Windows.Forms.TextBox();
             this.Edit2 = new System.Windows.Forms.TextBox();
             this.Edit4 = new System.Windows.Forms.TextBox();
-            this.BBPoly = new System.Windows.Forms.Button();
-            this.BBMult = new System.Windows.Forms.Button();
+            this.buttonOK = new System.Windows.Forms.Button();
+            this.buttonCancel = new System.Windows.Forms.Button();
             this.te2 = new System.Windows.Forms.Label();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.comboBox1 = new System.Windows.Forms.ComboBox();
@@ -99,34 +99,34 @@ namespace RegCsharp
             this.Edit4.Size = new System.Drawing.Size(121, 21);
             this.Edit4.TabIndex = 7;
             // 
-            // BBPoly
+            // buttonOK
             // 
-            this.BBPoly.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BBPoly.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.BBPoly.Image = global::RegCsharp.Properties.Resources.OK2;
-            this.BBPoly.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.BBPoly.Location = new System.Drawing.Point(56, 218);
-            this.BBPoly.Name = "BBPoly";
-            this.BBPoly.Size = new System.Drawing.Size(75, 23);
-            this.BBPoly.TabIndex = 8;
-            this.BBPoly.Text = "OK";
-            this.BBPoly.UseVisualStyleBackColor = true;
-            this.BBPoly.Click += new System.EventHandler(this.BBPoly_Click);
+            this.buttonOK.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttonOK.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.buttonOK.Image = global::RegCsharp.Properties.Resources.OK2;
+            this.buttonOK.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.buttonOK.Location = new System.Drawing.Point(56, 218);
+            this.buttonOK.Name = "buttonOK";
+            this.buttonOK.Size = new System.Drawing.Size(75, 23);
+            this.buttonOK.TabIndex = 8;
+            this.buttonOK.Text = "OK";
+            this.buttonOK.UseVisualStyleBackColor = true;
+            this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
             // 
-            // BBMult
+            // buttonCancel
             // 
-            this.BBMult.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BBMult.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.BBMult.Image = global::RegCsharp.Properties.Resources.Close1;
-            this.BBMult.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.BBMult.Location = new System.Drawing.Point(151, 218);
-            this.BBMult.Name = "BBMult";
-            this.BBMult.Size = new System.Drawing.Size(75, 23);
-            this.BBMult.TabIndex = 9;
-            this.BBMult.Text = "Cancel";
-            this.BBMult.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.BBMult.UseVisualStyleBackColor = true;
-            this.BBMult.Click += new System.EventHandler(this.BBMult_Click);
+            this.buttonCancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttonCancel.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.buttonCancel.Image = global::RegCsharp.Properties.Resources.Close1;
+            this.buttonCancel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.buttonCancel.Location = new System.Drawing.Point(151, 218);
+            this.buttonCancel.Name = "buttonCancel";
+            this.buttonCancel.Size = new System.Drawing.Size(75, 23);
+            this.buttonCancel.TabIndex = 9;
+            this.buttonCancel.Text = "Cancel";
+            this.buttonCancel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.buttonCancel.UseVisualStyleBackColor = true;
+            this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
             // 
             // te2
             // 
@@ -163,8 +163,8 @@ namespace RegCsharp
             this.ClientSize = new System.Drawing.Size(282, 255);
             this.Controls.Add(this.comboBox1);
             this.Controls.Add(this.te2);
-            this.Controls.Add(this.BBMult);
-            this.Controls.Add(this.BBPoly);
+            this.Controls.Add(this.buttonCancel);
+            this.Controls.Add(this.buttonOK);
             this.Controls.Add(this.Edit4);
             this.Controls.Add(this.Edit2);
             this.Controls.Add(this.Edit1);
@@ -186,8 +186,8 @@ namespace RegCsharp
         private System.Windows.Forms.TextBox Edit1;
         private System.Windows.Forms.TextBox Edit2;
         private System.Windows.Forms.TextBox Edit4;
-        private System.Windows.Forms.Button BBPoly;
-        private System.Windows.Forms.Button BBMult;
+        private System.Windows.Forms.Button buttonOK;
+        private System.Windows.Forms.Button buttonCancel;
         private System.Windows.Forms.Label te2;
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.ComboBox comboBox1;

@@ -28,11 +28,10 @@ namespace RegCsharp
                 te5.Visible = true;
             }
 
-            int k = MainForm.spr;
             // Only the displayed texts are replaced. Selection compares against Items[i], so the
             // index order must stay the same. Replacing the selected item raises
             // SelectedIndexChanged, which comes back here, so the texts are replaced once.
-            if (k == 1 && !translated)
+            if (MainForm.spr == 1 && !translated)
             {
                 translated = true;
                 comboBox1.Items[0] = "sinus";
@@ -157,7 +156,7 @@ namespace RegCsharp
             setdat();
         }
 
-        private void BBPoly_Click(object sender, EventArgs e)
+        private void buttonOK_Click(object sender, EventArgs e)
         {
             // The block is modified field by field. A failure part way through leaves earlier
             // fields already written.
@@ -169,7 +168,7 @@ namespace RegCsharp
         /// Cancel closes without reading the fields. Combo changes have already been written to fu,
         /// though.
         /// </summary>
-        private void BBMult_Click(object sender, EventArgs e)
+        private void buttonCancel_Click(object sender, EventArgs e)
         {
             Close();
         }

@@ -92,7 +92,7 @@ namespace RegCsharp
         public override void Draw(Graphics g)
         {
             base.Draw(g);
-            using (Font font = new Font("Arial", 10)) g.DrawString("MPkt", font, Brushes.Black, (float)(x + 1), (float)(y + 3));
+            using (Font font = new Font("Arial", 10)) g.DrawString("MPkt", font, Brushes.Black, x + 1, y + 3);
 
         }
 

@@ -78,11 +78,11 @@ namespace RegCsharp
 		{
 			base.Draw(g);
             Pen p = new Pen(Color.Black, 1);
-            Point[] puba= new Point[] {point1,point3,point2 };
+            Point[] points= new Point[] {point1,point3,point2 };
 
             // The point order 1, 3, 2 runs from left to right; a tension of 0.7 gives a smoother
             // bend than a straight polyline.
-            g.DrawCurve(p, puba, (float)0.7);
+            g.DrawCurve(p, points, 0.7f);
             p.Dispose();
 		}
 

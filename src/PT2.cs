@@ -83,10 +83,10 @@ namespace RegCsharp
 			base.Draw(g);
             Pen p = new Pen(Color.Black, 1);
 
-            Point[] puba = new Point[] { point1, point2, point3, point4 };
+            Point[] points = new Point[] { point1, point2, point3, point4 };
 
             // The default tension is used here, unlike the 0.7 used by PT1.
-            g.DrawCurve(p, puba);
+            g.DrawCurve(p, points);
             p.Dispose();
 		}
 

@@ -118,9 +118,9 @@ namespace RegCsharp
         {
             base.Draw(g);
             if (abtastpolynom)
-                using (Font font = new Font("Arial", 10)) g.DrawString("A_Poly", font, Brushes.Black, (float)(x + 3), (float)(y + 3));
+                using (Font font = new Font("Arial", 10)) g.DrawString("A_Poly", font, Brushes.Black, x + 3, y + 3);
             else
-                using (Font font = new Font("Arial", 10)) g.DrawString("Poly", font, Brushes.Black, (float)(x + 1), (float)(y + 3));
+                using (Font font = new Font("Arial", 10)) g.DrawString("Poly", font, Brushes.Black, x + 1, y + 3);
         }
 
         public override void Move(int deltaX, int deltaY)

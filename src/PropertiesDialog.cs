@@ -173,7 +173,7 @@ namespace RegCsharp
                         switch (MainForm.spr)
                         {
                             case 0:
-                                this.te6.Text = this.te6.Text = "Multiplikation, keine Verzögerung";
+                                this.te6.Text = "Multiplikation, keine Verzögerung";
                                 break;
                             case 1:
                                 this.te6.Text = "multiplication, no time lag";

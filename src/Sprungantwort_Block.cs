@@ -216,7 +216,7 @@ namespace RegCsharp
             this.FreqCom = (Frequenzgang.complex[])info.GetValue("SPA FreqCom", typeof(Frequenzgang.complex[]));
             this.kurveGlatt = (double[])info.GetValue("SPA kurveGlatt", typeof(double[]));
             this.kurveRausch = (double[])info.GetValue("SPA kurveRausch", typeof(double[]));
-            this.glaettungNuD = (int)info.GetValue("SPA glaettungNuD", typeof(int)); ;
+            this.glaettungNuD = (int)info.GetValue("SPA glaettungNuD", typeof(int));
         }
 
         public override void GetObjectData(SerializationInfo info, StreamingContext ctxt)
@@ -251,7 +251,7 @@ namespace RegCsharp
         public override void Draw(Graphics g)
         {
             base.Draw(g);
-            using (Font font = new Font("Arial", 10)) g.DrawString("Sp_A", font, Brushes.Black, (float)(x + 1), (float)(y + 3));
+            using (Font font = new Font("Arial", 10)) g.DrawString("Sp_A", font, Brushes.Black, x + 1, y + 3);
         }
 
         public override void Move(int deltaX, int deltaY)

@@ -39,9 +39,7 @@ namespace RegCsharp {
 				if (property.CanWrite) {
 					MethodInfo get= property.GetGetMethod();
 					MethodInfo set= property.GetSetMethod();
-					Object val= get.Invoke(abtblock, null);
-					Object[] fill={val};
-					set.Invoke(this, fill);
+					set.Invoke(this, new Object[] {get.Invoke(abtblock, null)});
 				}
 			}
 

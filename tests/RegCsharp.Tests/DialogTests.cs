@@ -313,7 +313,7 @@ namespace RegCsharp.Tests
                 Ui.Text(f, "Edit1", "5");
                 Ui.Text(f, "Edit2", "3");
                 Ui.Text(f, "Edit4", "n");
-                Ui.Press(f, "BBPoly");
+                Ui.Press(f, "buttonOK");
             });
             Block g = d.BlocksList[0];
             Assert.Equal(new[] { 3.0, 5, 3, 1e11 }, new[] { g.fu, g.t, g.k, g.t2 });
