@@ -48,13 +48,9 @@ namespace RegCsharp
             if (MainForm.spr > 0)
                 spr();
 
-            try
-            {
-                Edit1.Text = String.Format("{0:N4}", drawArea.omega);
-                Edit2.Text = drawArea.bodeeingang.ToString();
-                Edit3.Text = drawArea.bodeausgang.ToString();
-            }
-            finally { }
+            Edit1.Text = String.Format("{0:N4}", drawArea.omega);
+            Edit2.Text = drawArea.bodeeingang.ToString();
+            Edit3.Text = drawArea.bodeausgang.ToString();
             // Reset to "n" each time so the multi-graph store is only cleared when the user types
             // j or J again.
             Edit4.Text = "n";
@@ -140,16 +136,15 @@ namespace RegCsharp
                 ausg = this.drawArea.BlocksList.Count;
                 mecheck = false;
             }
-            bool f15 = false;
-            for (int f16 = 0; f16 < drawArea.WirkungsList.Count; f16++)
+            bool openInput = false;
+            for (int i = 0; i < drawArea.WirkungsList.Count; i++)
             {
-                Wirkungslinie w1 = drawArea.WirkungsList[f16];
-                if (w1.knr == eing)
-                    f15 = true;
+                if (drawArea.WirkungsList[i].knr == eing)
+                    openInput = true;
             }
             // An input outside the block range is accepted only if some Wirkungslinie has knr
             // equal to it.
-            if ((f15 == false) & ((this.eing <= 0) | (this.eing > this.drawArea.BlocksList.Count)))
+            if ((openInput == false) & ((this.eing <= 0) | (this.eing > this.drawArea.BlocksList.Count)))
             {
                 MessageBox.Show(this, Text1.mystr(9, 6, MainForm.spr), "Meldung", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.eing = 71;

@@ -32,8 +32,8 @@ namespace RegCsharp
             // ones at load time.
             if (MainForm.spr == 1)
             {
-                radioBBPoly.Text = "In one single file (*.bdf)";
-                radioBBMult.Text = "Mag and Phase in two files (*.gpf, *.gpp)";
+                radioSingleFile.Text = "In one single file (*.bdf)";
+                radioTwoFiles.Text = "Mag and Phase in two files (*.gpf, *.gpp)";
                 te2.Text = "Extension automatically set";
                 this.Text = "Store Bode as files";
                 label1.Text = "Values are stored vs. f in Hz";
@@ -43,18 +43,18 @@ namespace RegCsharp
         {
             // Only the two-file button decides; when neither button is checked the result stays a
             // single file.
-            singlefile = radioBBMult.Checked ? false : true;
+            singlefile = radioTwoFiles.Checked ? false : true;
         }
 
         private void radioBBPoly_CheckedChanged(object sender, System.EventArgs e)
         {
             // Each handler clears the other button so that exactly one of the two choices stays
             // checked.
-            if (radioBBPoly.Checked) radioBBMult.Checked = false;
+            if (radioSingleFile.Checked) radioTwoFiles.Checked = false;
         }
         private void radioBBMult_CheckedChanged(object sender, System.EventArgs e)
         {
-            if (radioBBMult.Checked) radioBBPoly.Checked = false;
+            if (radioTwoFiles.Checked) radioSingleFile.Checked = false;
         }
         /// <summary>
         /// OK has DialogResult.OK, so the caller sees OK as well as the updated singlefile; Cancel
@@ -88,8 +88,8 @@ namespace RegCsharp
         private void InitializeComponent()
         {
             this.te2 = new System.Windows.Forms.Label();
-            this.radioBBPoly = new System.Windows.Forms.RadioButton();
-            this.radioBBMult = new System.Windows.Forms.RadioButton();
+            this.radioSingleFile = new System.Windows.Forms.RadioButton();
+            this.radioTwoFiles = new System.Windows.Forms.RadioButton();
             this.ok1 = new System.Windows.Forms.Button();
             this.ca1 = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Label();
@@ -106,33 +106,33 @@ namespace RegCsharp
             this.te2.TabIndex = 0;
             this.te2.Text = "Extension wird automatisch ergänzt";
             // 
-            // radioBBPoly
+            // radioSingleFile
             // 
-            this.radioBBPoly.AutoSize = true;
-            this.radioBBPoly.BackColor = System.Drawing.Color.Transparent;
-            this.radioBBPoly.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.radioBBPoly.Location = new System.Drawing.Point(12, 38);
-            this.radioBBPoly.Name = "radioBBPoly";
-            this.radioBBPoly.Size = new System.Drawing.Size(130, 19);
-            this.radioBBPoly.TabIndex = 3;
-            this.radioBBPoly.TabStop = true;
-            this.radioBBPoly.Text = "in eine Datei (*.bdf)";
-            this.radioBBPoly.UseVisualStyleBackColor = false;
-            this.radioBBPoly.CheckedChanged += new System.EventHandler(this.radioBBPoly_CheckedChanged);
+            this.radioSingleFile.AutoSize = true;
+            this.radioSingleFile.BackColor = System.Drawing.Color.Transparent;
+            this.radioSingleFile.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.radioSingleFile.Location = new System.Drawing.Point(12, 38);
+            this.radioSingleFile.Name = "radioSingleFile";
+            this.radioSingleFile.Size = new System.Drawing.Size(130, 19);
+            this.radioSingleFile.TabIndex = 3;
+            this.radioSingleFile.TabStop = true;
+            this.radioSingleFile.Text = "in eine Datei (*.bdf)";
+            this.radioSingleFile.UseVisualStyleBackColor = false;
+            this.radioSingleFile.CheckedChanged += new System.EventHandler(this.radioBBPoly_CheckedChanged);
             // 
-            // radioBBMult
+            // radioTwoFiles
             // 
-            this.radioBBMult.AutoSize = true;
-            this.radioBBMult.BackColor = System.Drawing.Color.Transparent;
-            this.radioBBMult.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.radioBBMult.Location = new System.Drawing.Point(12, 63);
-            this.radioBBMult.Name = "radioBBMult";
-            this.radioBBMult.Size = new System.Drawing.Size(262, 19);
-            this.radioBBMult.TabIndex = 4;
-            this.radioBBMult.TabStop = true;
-            this.radioBBMult.Text = "Amplitude und Phase getrennt (*.gpf, *.gpp)";
-            this.radioBBMult.UseVisualStyleBackColor = false;
-            this.radioBBMult.CheckedChanged += new System.EventHandler(this.radioBBMult_CheckedChanged);
+            this.radioTwoFiles.AutoSize = true;
+            this.radioTwoFiles.BackColor = System.Drawing.Color.Transparent;
+            this.radioTwoFiles.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.radioTwoFiles.Location = new System.Drawing.Point(12, 63);
+            this.radioTwoFiles.Name = "radioTwoFiles";
+            this.radioTwoFiles.Size = new System.Drawing.Size(262, 19);
+            this.radioTwoFiles.TabIndex = 4;
+            this.radioTwoFiles.TabStop = true;
+            this.radioTwoFiles.Text = "Amplitude und Phase getrennt (*.gpf, *.gpp)";
+            this.radioTwoFiles.UseVisualStyleBackColor = false;
+            this.radioTwoFiles.CheckedChanged += new System.EventHandler(this.radioBBMult_CheckedChanged);
             // 
             // ok1
             // 
@@ -177,8 +177,8 @@ namespace RegCsharp
             this.Controls.Add(this.label1);
             this.Controls.Add(this.ca1);
             this.Controls.Add(this.ok1);
-            this.Controls.Add(this.radioBBMult);
-            this.Controls.Add(this.radioBBPoly);
+            this.Controls.Add(this.radioTwoFiles);
+            this.Controls.Add(this.radioSingleFile);
             this.Controls.Add(this.te2);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.Name = "Bode_ascii";
@@ -190,8 +190,8 @@ namespace RegCsharp
         }
         #endregion
         private System.Windows.Forms.Label te2;
-        private System.Windows.Forms.RadioButton radioBBPoly;
-        private System.Windows.Forms.RadioButton radioBBMult;
+        private System.Windows.Forms.RadioButton radioSingleFile;
+        private System.Windows.Forms.RadioButton radioTwoFiles;
         private System.Windows.Forms.Button ok1;
         private System.Windows.Forms.Button ca1;
         private Label label1;

@@ -44,14 +44,14 @@ namespace RegCsharp
 
         private void Bodepas_Load(object sender, EventArgs e)
         {
-            MainForm sss;
+            MainForm mainForm;
             // The chart tooltip follows the main window's tooltip setting, taken from the first
             // open form named "MainForm".
             foreach (Form fb in Application.OpenForms)
                 if (fb.Name == "MainForm")
                 {
-                    sss = fb as MainForm;
-                    if (sss.toolTip1.Active)
+                    mainForm = fb as MainForm;
+                    if (mainForm.toolTip1.Active)
                         chart2D1.toolTip2.Active = true;
                     else chart2D1.toolTip2.Active = false;
                     break;
@@ -225,8 +225,7 @@ namespace RegCsharp
         }
         private void BodePlot_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys k = e.KeyCode;
-            if (k == Keys.Escape) Close();
+            if (e.KeyCode == Keys.Escape) Close();
         }
         private void ScrollBarH_Scroll(object sender, ScrollEventArgs e)
         {
@@ -430,7 +429,6 @@ namespace RegCsharp
         private void bode()
         {
             Regalt = new regalt();
-            Random Zufall = new Random();
             Regalt.drawArea=drawArea;            
             omega = Regalt.omega;
             

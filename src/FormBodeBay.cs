@@ -179,8 +179,6 @@ private void butSaveCurve_Click(object sender, EventArgs e)
 {
 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
 {
-int nbout = (int)nUDoutputNb.Value;
-
 StreamWriter myfile = new StreamWriter(saveFileDialog1.OpenFile(), Encoding.Default);
 // Points 1..256 are used and index 0 is skipped, the same as in the plots.
 for (int i = 1; i < NbOfPoints; i++)
@@ -222,7 +220,7 @@ myfile.Close();
                     // Curve 1 of the loaded file is plotted as magnitude on Y and curve 2 as phase
                     // on Y2.
                     frmLO.LO1.selectedCurve = 1;
-                    Int32 anz= dtools.ConvertTB2ChartAdd(ref chart2D1, frmLO.textBox1, ref mm, frmLO.LO1);
+                    dtools.ConvertTB2ChartAdd(ref chart2D1, frmLO.textBox1, ref mm, frmLO.LO1);
                     chart2D1.CurveNames[storedCurveNb] = mag + frmLO.LO1.legend;
                   
                     
@@ -239,7 +237,7 @@ myfile.Close();
                 if (rBPhase.Checked || rBBetragPhase.Checked)
                 {
                     frmLO.LO1.selectedCurve = 2;
-                    Int32 anz2 = dtools.ConvertTB2ChartAdd(ref chart2D1, frmLO.textBox1, ref mm, frmLO.LO1);
+                    dtools.ConvertTB2ChartAdd(ref chart2D1, frmLO.textBox1, ref mm, frmLO.LO1);
                     chart2D1.CurveNames[storedCurveNb] = "Phase " + frmLO.LO1.legend;
                    
                     chart2D1.setY2(storedCurveNb, true);
@@ -263,7 +261,7 @@ myfile.Close();
             }
             else //Ortskurve
             {
-                Int32 anz= dtools.ConvertTB2ChartAddPolar(ref chart2D1, frmLO.textBox1, ref mm, frmLO.LO1);
+                dtools.ConvertTB2ChartAddPolar(ref chart2D1, frmLO.textBox1, ref mm, frmLO.LO1);
                 chart2D1.CurveNames[storedCurveNb] = frmLO.LO1.legend;
                 
                 chart2D1.setY2(storedCurveNb, false);

@@ -768,9 +768,9 @@ namespace RegCsharp
             Regalt.MagnitudeAndPhase(0);
             Array.Copy(pfrequenzgang[0].frequenzgang, pfrequenzgang[2].frequenzgang, pfrequenzgang[0].frequenzgang.Length);
 
-            PT1 pd1 = new PT1 {t = bloc.t2 / bloc.d};
+            PT1 pt1 = new PT1 {t = bloc.t2 / bloc.d};
 
-            Regalt.glied(pd1);
+            Regalt.glied(pt1);
             Regalt.MagnitudeAndPhase(0);
 
             Regalt.p_sum(2, 0, true);
