@@ -149,8 +149,7 @@ namespace RegCsharp
             string[] val = new string[maxcrvs];
 
             int numoflines = TB.Lines.Length;
-            string[] txt = new string[numoflines];
-            txt = TB.Lines;
+            string[] txt = TB.Lines;
 
             if (numoflines < 1) return 4;
             int plotcurve = LO.selectedCurve;
@@ -221,8 +220,7 @@ namespace RegCsharp
 
             double xi = 0, yi = 0;
             int numoflines = TB.Lines.Length;
-            string[] txt = new string[numoflines];
-            txt = TB.Lines;
+            string[] txt = TB.Lines;
 
             if (numoflines < 1) return 4;
             int plotcurve = LO.selectedCurve;
@@ -237,7 +235,6 @@ namespace RegCsharp
                 if (ch2nr > 10) return 4;
                 LO.nbofpointslastcurve = numoflines;
                 Chart2d.Visible = true;
-                double xi0 = 0, yi0 = 0;
                 double fact = LO.factor, off = LO.offset, offx = LO.delay;
                 Chart2d.CurveNames[ch2nr - 1] = LO.legend;
                 for (i = 0; i < numoflines; i++)
@@ -275,8 +272,7 @@ namespace RegCsharp
             string[] val = new string[maxcrvs];
 
             int numoflines = TB.Lines.Length;
-            string[] txt = new string[numoflines];
-            txt = TB.Lines;
+            string[] txt = TB.Lines;
 
             int plotcurve = LO.selectedCurve;
             if (plotcurve > 0)
@@ -621,7 +617,7 @@ namespace RegCsharp
             if (typ == "adc") { k = 0; t1 = 0; t2 = 0; error = "adc"; }
             else
             {
-                double g, g1, g2, a1, a2, a3, a4, a5, oo, ag1, ag2, ag3, haelpf;
+                double g, g1, g2, a1, a2;
                 int i;
                 int noreal = 0;
                 int cnt = 2 * m;

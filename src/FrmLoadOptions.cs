@@ -26,10 +26,10 @@ namespace RegCsharp
 		private DataTools dt = new DataTools();
 		private System.Windows.Forms.ImageList imgLstToolbar;
 		private System.Windows.Forms.ToolStrip toolStrip1;
-		private System.Windows.Forms.ToolStripButton toolStripBBPoly;
-		private System.Windows.Forms.ToolStripButton toolStripBBMult;
+		private System.Windows.Forms.ToolStripButton toolStripButtonInfo;
+		private System.Windows.Forms.ToolStripButton toolStripButtonLoad;
 		private System.Windows.Forms.ToolStripButton toolStripButtonOK;
-		private System.Windows.Forms.ToolStripButton toolStripButton4;
+		private System.Windows.Forms.ToolStripButton toolStripButtonCancel;
 		
 		private string wrongDataFormat = "wrong Data Format";
 		private string nbofcrvs="nb of crvs: ";
@@ -39,7 +39,7 @@ namespace RegCsharp
 		public System.Windows.Forms.TextBox textBox1;
 		public System.Windows.Forms.NumericUpDown numericUpDownNbCvs;
 		private System.Windows.Forms.ListBox listBox1;
-		private System.Windows.Forms.Button BBPoly;
+		private System.Windows.Forms.Button butAnalyze;
 		public System.Windows.Forms.TextBox txtFactor;
 		public System.Windows.Forms.TextBox txtTimeDelay;
 		public System.Windows.Forms.RadioButton ChkOptLog;
@@ -76,10 +76,10 @@ namespace RegCsharp
 		
 		public void deutsch()
 		{
-			toolStripBBPoly.ToolTipText = "Öffne Info - Seite";
-			toolStripBBMult.ToolTipText = "Lade eine Datei mit Daten, 1 Zeile pro Punkt";
+			toolStripButtonInfo.ToolTipText = "Öffne Info - Seite";
+			toolStripButtonLoad.ToolTipText = "Lade eine Datei mit Daten, 1 Zeile pro Punkt";
             toolStripButtonOK.ToolTipText = "Schließe und zeichne Kurve";
-			toolStripButton4.ToolTipText = "Schließe ohne Zeichnen";
+			toolStripButtonCancel.ToolTipText = "Schließe ohne Zeichnen";
 			grpOffset.Text = "Verstärkung und Offset";
 			this.Text = "Lade Datei mit Kurvendaten";
 			optBlank.Text = "Leerzeichen";
@@ -119,10 +119,10 @@ namespace RegCsharp
 
 		public void english()
 		{
-			toolStripBBPoly.ToolTipText = "Open Info Page";
-			toolStripBBMult.ToolTipText = "load a data file (ASC II)";
+			toolStripButtonInfo.ToolTipText = "Open Info Page";
+			toolStripButtonLoad.ToolTipText = "load a data file (ASC II)";
             toolStripButtonOK.ToolTipText = "Close and draw curve";
-			toolStripButton4.ToolTipText = "Close without drawing";
+			toolStripButtonCancel.ToolTipText = "Close without drawing";
 			grpOffset.Text = "Gain and offset";
 			this.Text = "Load file with Curve data";
 			optBlank.Text = "Blanc";
@@ -181,12 +181,12 @@ namespace RegCsharp
 		}
 
 		
-		private void toolStripBBPoly_Click(object sender, System.EventArgs e)
+		private void toolStripButtonInfo_Click(object sender, System.EventArgs e)
 		{
 			tabPages.SelectedTab = tabInfo;
 		}
 
-		private void toolStripButton4_Click(object sender, System.EventArgs e)
+		private void toolStripButtonCancel_Click(object sender, System.EventArgs e)
 		{
 						// Abort, not Cancel, tells the caller to close without drawing.
 						DialogResult = DialogResult.Abort;
@@ -231,13 +231,13 @@ namespace RegCsharp
 				// value always falls within range.
 				numericUpDownNbCvs.Maximum= length-1;
 				numericUpDownNbCvs.Value = length-1;
-				label4.Text= nbofcrvs + ((int)(length-1)).ToString();
+				label4.Text= nbofcrvs + (length-1).ToString();
 
 			}
             else MessageBox.Show(wrongDataFormat);
 		}
 
-		private void toolStripBBMult_Click(object sender, System.EventArgs e)
+		private void toolStripButtonLoad_Click(object sender, System.EventArgs e)
 		{
 			//read file via Stream
 			if (openFileDialog1.ShowDialog() == DialogResult.OK)
@@ -261,7 +261,7 @@ namespace RegCsharp
 			checkseps();
 		}
 
-		private void toolStripBBMath_Click(object sender, System.EventArgs e)
+		private void toolStripButtonOK_Click(object sender, System.EventArgs e)
 		{
 			// DialogResult is set before the values are parsed, so the caller receives OK even
 			// when a text field does not parse. In that case the caller gets whatever
@@ -287,7 +287,7 @@ namespace RegCsharp
 			Close();
 		}
 
-		private void BBPoly_Click(object sender, System.EventArgs e)
+		private void butAnalyze_Click(object sender, System.EventArgs e)
 		{
 			// Str2NString fills at most this fixed array of 20 slots, and only the first `length`
 			// entries are listed.
@@ -331,7 +331,7 @@ namespace RegCsharp
 		private void numericUpDownNbCvs_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			// Key value 13 is Enter, which accepts the dialog the same way the OK button does.
-			if (e.KeyValue == 13) toolStripBBMath_Click(sender,e);
+			if (e.KeyValue == 13) toolStripButtonOK_Click(sender,e);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -383,12 +383,12 @@ namespace RegCsharp
 			this.imgLstToolbar = new System.Windows.Forms.ImageList(this.components);
 			this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
 			this.toolStrip1 = new System.Windows.Forms.ToolStrip();
-			this.toolStripBBPoly = new System.Windows.Forms.ToolStripButton();
-			this.toolStripBBMult = new System.Windows.Forms.ToolStripButton();
+			this.toolStripButtonInfo = new System.Windows.Forms.ToolStripButton();
+			this.toolStripButtonLoad = new System.Windows.Forms.ToolStripButton();
 			this.toolStripButtonOK = new System.Windows.Forms.ToolStripButton();
-			this.toolStripButton4 = new System.Windows.Forms.ToolStripButton();
+			this.toolStripButtonCancel = new System.Windows.Forms.ToolStripButton();
 			this.listBox1 = new System.Windows.Forms.ListBox();
-			this.BBPoly = new System.Windows.Forms.Button();
+			this.butAnalyze = new System.Windows.Forms.Button();
 			this.numericUpDown1 = new System.Windows.Forms.NumericUpDown();
 			this.label7 = new System.Windows.Forms.Label();
 			this.tabPages.SuspendLayout();
@@ -798,38 +798,38 @@ namespace RegCsharp
 			// 
 			this.toolStrip1.ImageScalingSize = new System.Drawing.Size(26, 26);
 			this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripBBPoly,
-            this.toolStripBBMult,
+            this.toolStripButtonInfo,
+            this.toolStripButtonLoad,
             this.toolStripButtonOK,
-            this.toolStripButton4});
+            this.toolStripButtonCancel});
 			this.toolStrip1.Location = new System.Drawing.Point(0, 0);
 			this.toolStrip1.Name = "toolStrip1";
 			this.toolStrip1.Size = new System.Drawing.Size(297, 33);
 			this.toolStrip1.TabIndex = 18;
 			this.toolStrip1.Text = "toolStrip1";
 			// 
-			// toolStripBBPoly
+			// toolStripButtonInfo
 			// 
-			this.toolStripBBPoly.AutoSize = false;
-			this.toolStripBBPoly.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			this.toolStripBBPoly.Image = global::RegCsharp.Properties.Resources.Info1919;
-			this.toolStripBBPoly.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.toolStripBBPoly.Name = "toolStripBBPoly";
-			this.toolStripBBPoly.Size = new System.Drawing.Size(30, 30);
-			this.toolStripBBPoly.Text = "toolStripBBPoly";
-			this.toolStripBBPoly.ToolTipText = "Opens the Info-Box";
-			this.toolStripBBPoly.Click += new System.EventHandler(this.toolStripBBPoly_Click);
+			this.toolStripButtonInfo.AutoSize = false;
+			this.toolStripButtonInfo.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			this.toolStripButtonInfo.Image = global::RegCsharp.Properties.Resources.Info1919;
+			this.toolStripButtonInfo.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.toolStripButtonInfo.Name = "toolStripButtonInfo";
+			this.toolStripButtonInfo.Size = new System.Drawing.Size(30, 30);
+			this.toolStripButtonInfo.Text = "toolStripBBPoly";
+			this.toolStripButtonInfo.ToolTipText = "Opens the Info-Box";
+			this.toolStripButtonInfo.Click += new System.EventHandler(this.toolStripButtonInfo_Click);
 			// 
-			// toolStripBBMult
+			// toolStripButtonLoad
 			// 
-			this.toolStripBBMult.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			this.toolStripBBMult.Image = global::RegCsharp.Properties.Resources.LoadDat;
-			this.toolStripBBMult.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.toolStripBBMult.Name = "toolStripBBMult";
-			this.toolStripBBMult.Size = new System.Drawing.Size(30, 30);
-			this.toolStripBBMult.Text = "toolStripBBMult";
-			this.toolStripBBMult.ToolTipText = "Load a data file";
-			this.toolStripBBMult.Click += new System.EventHandler(this.toolStripBBMult_Click);
+			this.toolStripButtonLoad.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			this.toolStripButtonLoad.Image = global::RegCsharp.Properties.Resources.LoadDat;
+			this.toolStripButtonLoad.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.toolStripButtonLoad.Name = "toolStripButtonLoad";
+			this.toolStripButtonLoad.Size = new System.Drawing.Size(30, 30);
+			this.toolStripButtonLoad.Text = "toolStripBBMult";
+			this.toolStripButtonLoad.ToolTipText = "Load a data file";
+			this.toolStripButtonLoad.Click += new System.EventHandler(this.toolStripButtonLoad_Click);
 			// 
 			// toolStripButtonOK
 			// 
@@ -840,17 +840,17 @@ namespace RegCsharp
 			this.toolStripButtonOK.Size = new System.Drawing.Size(30, 30);
 			this.toolStripButtonOK.Text = "toolStripBBMath";
 			this.toolStripButtonOK.ToolTipText = "Close this window and draws the selected curve";
-			this.toolStripButtonOK.Click += new System.EventHandler(this.toolStripBBMath_Click);
+			this.toolStripButtonOK.Click += new System.EventHandler(this.toolStripButtonOK_Click);
 			// 
-			// toolStripButton4
+			// toolStripButtonCancel
 			// 
-			this.toolStripButton4.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			this.toolStripButton4.Image = global::RegCsharp.Properties.Resources.Close1;
-			this.toolStripButton4.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.toolStripButton4.Name = "toolStripButton4";
-			this.toolStripButton4.Size = new System.Drawing.Size(30, 30);
-			this.toolStripButton4.Text = "toolStripButton4";
-			this.toolStripButton4.Click += new System.EventHandler(this.toolStripButton4_Click);
+			this.toolStripButtonCancel.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			this.toolStripButtonCancel.Image = global::RegCsharp.Properties.Resources.Close1;
+			this.toolStripButtonCancel.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.toolStripButtonCancel.Name = "toolStripButtonCancel";
+			this.toolStripButtonCancel.Size = new System.Drawing.Size(30, 30);
+			this.toolStripButtonCancel.Text = "toolStripButton4";
+			this.toolStripButtonCancel.Click += new System.EventHandler(this.toolStripButtonCancel_Click);
 			// 
 			// listBox1
 			// 
@@ -860,15 +860,15 @@ namespace RegCsharp
 			this.listBox1.Size = new System.Drawing.Size(289, 225);
 			this.listBox1.TabIndex = 19;
 			// 
-			// BBPoly
+			// butAnalyze
 			// 
-			this.BBPoly.Location = new System.Drawing.Point(317, 43);
-			this.BBPoly.Name = "BBPoly";
-			this.BBPoly.Size = new System.Drawing.Size(75, 23);
-			this.BBPoly.TabIndex = 20;
-			this.BBPoly.Text = "Analyze";
-			this.BBPoly.UseVisualStyleBackColor = true;
-			this.BBPoly.Click += new System.EventHandler(this.BBPoly_Click);
+			this.butAnalyze.Location = new System.Drawing.Point(317, 43);
+			this.butAnalyze.Name = "butAnalyze";
+			this.butAnalyze.Size = new System.Drawing.Size(75, 23);
+			this.butAnalyze.TabIndex = 20;
+			this.butAnalyze.Text = "Analyze";
+			this.butAnalyze.UseVisualStyleBackColor = true;
+			this.butAnalyze.Click += new System.EventHandler(this.butAnalyze_Click);
 			// 
 			// numericUpDown1
 			// 
@@ -876,7 +876,7 @@ namespace RegCsharp
 			this.numericUpDown1.Name = "numericUpDown1";
 			this.numericUpDown1.Size = new System.Drawing.Size(74, 20);
 			this.numericUpDown1.TabIndex = 21;
-			this.numericUpDown1.ValueChanged += new System.EventHandler(this.BBPoly_Click);
+			this.numericUpDown1.ValueChanged += new System.EventHandler(this.butAnalyze_Click);
 			// 
 			// label7
 			// 
@@ -894,7 +894,7 @@ namespace RegCsharp
 			this.ClientSize = new System.Drawing.Size(297, 466);
 			this.Controls.Add(this.label7);
 			this.Controls.Add(this.numericUpDown1);
-			this.Controls.Add(this.BBPoly);
+			this.Controls.Add(this.butAnalyze);
 			this.Controls.Add(this.listBox1);
 			this.Controls.Add(this.toolStrip1);
 			this.Controls.Add(this.tabPages);
@@ -903,7 +903,7 @@ namespace RegCsharp
             this.Name = "frmLoadOptions";
 			this.ShowIcon = false;
 			this.Text = "Load File into Chart";
-			this.Shown += new System.EventHandler(this.toolStripBBMult_Click);
+			this.Shown += new System.EventHandler(this.toolStripButtonLoad_Click);
 			this.tabPages.ResumeLayout(false);
 			this.tabOptions.ResumeLayout(false);
 			this.tabOptions.PerformLayout();

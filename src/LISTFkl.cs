@@ -451,11 +451,6 @@ namespace RegCsharp
             regaltclass.loesung();
 
             tdiagr_transformation();
-
-
-
-            int ua, ub;
-            double uc;
         }
         #endregion
         #region tdiagr_transformation()
@@ -464,10 +459,9 @@ namespace RegCsharp
             int k, l, n, join, jmax, i, j;
             double wn, ti, faktor;
             Complex hilfs, wkomp, kofaktor, summe;
-            // The new array is replaced at once by the solver's array. Slot 1 is rebuilt as the
-            // transform buffer, and slot 10 is read as the input spectrum.
-            Frequenzgang[] h = new Frequenzgang[151];
-            h = regaltclass.Pfrequenzgang;
+            // h is the solver's array itself. Slot 1 is rebuilt as the transform buffer, and
+            // slot 10 is read as the input spectrum.
+            Frequenzgang[] h = regaltclass.Pfrequenzgang;
             h[1] = new Frequenzgang();
 
             faktor = 1;

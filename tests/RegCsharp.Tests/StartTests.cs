@@ -53,7 +53,7 @@ namespace RegCsharp.Tests
             {
                 if (!(f is frmLoadOptions)) return;
                 title = f.Text;
-                Ui.Get<ToolStripButton>(f, "toolStripButton4").PerformClick();
+                Ui.Get<ToolStripButton>(f, "toolStripButtonCancel").PerformClick();
             });
             load();
             Assert.Equal("Lade Datei mit Kurvendaten", title);
