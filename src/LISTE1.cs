@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Drawing;
 using System.IO;
 using System.Text;
 using Microsoft.Win32;
@@ -292,7 +291,7 @@ public class LISTE1:System.Windows.Forms.Form
 
 				if (bloc.art == 17)
 				{
-					dataGridView1.Height = (int)Math.Round(156d, MidpointRounding.ToEven);
+					dataGridView1.Height = 156;
 					Height = (dataGridView1.Height + (int)Math.Round(buttonOK.Height * 4.5));
 					label2.Top = (dataGridView1.Height + textBox2.Height);
 					textBox2.Top = label2.Top;
@@ -302,7 +301,7 @@ public class LISTE1:System.Windows.Forms.Form
 				}
 				else
 				{
-					dataGridView1.Height = (int)Math.Round(156d, MidpointRounding.ToEven);
+					dataGridView1.Height = 156;
 					Height = (dataGridView1.Height + (int)Math.Round( buttonOK.Height * 5.8) + 50);
 					label1.Top = (dataGridView1.Height + tBSampleTime.Height / 2);
 					tBSampleTime.Top = label1.Top;
@@ -324,8 +323,8 @@ public class LISTE1:System.Windows.Forms.Form
 
 				// Polynomial rows are labelled by order, starting at 0, unlike the 1-based
 				// numbering of curves.
-				for (int ad = 0; ad < dataGridView1.RowCount; ad++)
-					dataGridView1.Rows[ad].Cells[0].Value = (ad);
+				for (int i = 0; i < dataGridView1.RowCount; i++)
+					dataGridView1.Rows[i].Cells[0].Value = i;
 
 				Column2.Width = 150;
 				Column3.Width = 150;
@@ -364,17 +363,17 @@ public class LISTE1:System.Windows.Forms.Form
 
 					// b goes to the denominator column and a to the numerator column; every row
 					// above the order gets "xx", which later ends the read-back.
-					for (int ai = 0; ai <= pb.nn; ai++)
-						dataGridView1.Rows[ai].Cells[1].Value = (pb.b[ai].ToString());
+					for (int i = 0; i <= pb.nn; i++)
+						dataGridView1.Rows[i].Cells[1].Value = pb.b[i].ToString();
 
-					for (int ak = pb.nn + 1; ak < dataGridView1.RowCount; ak++)
-						dataGridView1.Rows[ak].Cells[1].Value = ("xx");
+					for (int i = pb.nn + 1; i < dataGridView1.RowCount; i++)
+						dataGridView1.Rows[i].Cells[1].Value = "xx";
 
-					for (int am = 0; am <= pb.nz; am++)
-						dataGridView1.Rows[am].Cells[2].Value = (pb.a[am].ToString());
+					for (int i = 0; i <= pb.nz; i++)
+						dataGridView1.Rows[i].Cells[2].Value = pb.a[i].ToString();
 
-					for (int ao = pb.nz + 1; ao < dataGridView1.RowCount; ao++)
-						dataGridView1.Rows[ao].Cells[2].Value = ("xx");
+					for (int i = pb.nz + 1; i < dataGridView1.RowCount; i++)
+						dataGridView1.Rows[i].Cells[2].Value = "xx";
 
 					textBox2.Text = pb.grenze.ToString();
 					dataGridView1.Rows[0].Cells[1].Selected = true;

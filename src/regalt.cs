@@ -152,7 +152,7 @@ namespace RegCsharp
                     // thousandth of inc[1]. It is used in case 22 only when Init is set and the
                     // sum of Zeitfu is at most 0.02.
                     inc[1] = (Math.PI / freqBlock.t);
-                    gew = 2 * 3.141592653589793/ freqBlock.t;
+                    gew = 2 * Math.PI/ freqBlock.t;
 
                     for (ii = 2; ii <= 256; ii++) inc[ii] = inc[ii - 1] + gew;
                     inc[0] = 0.001 * inc[1];
