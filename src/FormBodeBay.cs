@@ -199,19 +199,7 @@ myfile.Close();
         private void DrawLoadedCurve()
         {
             //..............................
-            if (chart2D1.Counter < storedCurveNb) storedCurveNb = chart2D1.Counter;  //Current User might have deleted the last curve (e.g. Y, Max etc might have been changed) 
-            //.... this would be wrong..let's check that and correct it
-            if (chart2D1.Counter > storedCurveNb)
-            {
-                chart2D1.clearLast();
-                if (lastnbofdrawcurves2)
-                {
-                    chart2D1.clearLast();
-                    storedCurveNb--;
-                }
-            }
-            //..............................
-            if (rBBetragPhase.Checked && storedCurveNb > 8) { chart2D1.clearLast(); storedCurveNb = 8; }
+            FreeUnfixedSlots();
 
             if (!rBPolarPlot.Checked)
             {
@@ -402,19 +390,8 @@ myfile.Close();
             if (e.ColumnIndex != 1) return;
             
 
-            // The clean-up here is the same as in Drawbode. The recalled curve replaces the
-            // previous unfixed one.
-            if (chart2D1.Counter < storedCurveNb) storedCurveNb = chart2D1.Counter;  //hat der User die letze Kurve gelöscht (z.B. Y Max etc umgestellt)
-            if (chart2D1.Counter > storedCurveNb)
-            {
-                chart2D1.clearLast();
-                if (lastnbofdrawcurves2)
-                {
-                    chart2D1.clearLast();
-                    storedCurveNb--;
-                }
-            }
-            if (rBBetragPhase.Checked && storedCurveNb > 8) { chart2D1.clearLast(); storedCurveNb = 8; }
+            // The recalled curve replaces the previous unfixed one.
+            FreeUnfixedSlots();
 
 
             if (!rBPolarPlot.Checked) //Bode Diagramm
@@ -530,14 +507,16 @@ myfile.Close();
             Regalt.loesung();
         }
         //..................
-        private void Drawbode()
+        /// <summary>
+        /// The chart slot at storedCurveNb holds the last drawn curve until "Store and fix"
+        /// moves past it. A new draw therefore first removes that unfixed curve so it gets
+        /// replaced rather than stacked. If the last draw put magnitude and phase into two
+        /// slots, both are removed and the index steps back to the magnitude slot. If the user
+        /// removed curves through the chart's own buttons, Counter has dropped below the index,
+        /// so the index is pulled down to match.
+        /// </summary>
+        private void FreeUnfixedSlots()
         {
-            // The chart slot at storedCurveNb holds the last drawn curve until "Store and fix"
-            // moves past it. A new draw therefore first removes that unfixed curve so it gets
-            // replaced rather than stacked. If the last draw put magnitude and phase into two
-            // slots, both are removed and the index steps back to the magnitude slot. If the user
-            // removed curves through the chart's own buttons, Counter has dropped below the index,
-            // so the index is pulled down to match.
             if (chart2D1.Counter < storedCurveNb) storedCurveNb = chart2D1.Counter;  //hat der User die letze Kurve gelöscht (z.B. Y Max etc umgestellt)
             if (chart2D1.Counter > storedCurveNb)
             {
@@ -550,6 +529,11 @@ myfile.Close();
             }
             // At the cap a magnitude-and-phase draw takes the last two slots.
             if (rBBetragPhase.Checked && storedCurveNb > 8) { chart2D1.clearLast(); storedCurveNb = 8; }
+        }
+        //..................
+        private void Drawbode()
+        {
+            FreeUnfixedSlots();
 
             // The plot is drawn only when a calculation has produced frequency-response points.
             if (Regalt.Pfrequenzgang[0].frequenzgang.GetLength(0) > 0)
